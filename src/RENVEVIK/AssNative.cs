@@ -1,0 +1,14 @@
+using UnityEngine;
+using SLua;
+
+namespace RENVEVIK
+{
+    [CustomLuaClass]
+    public class AssNative
+    {
+        public static void loop() 
+        {
+            LuaDLL.assLoopOnce();
+        }
+    }
+}

@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.IO;
+using SLua;
+using UnityEngine;
+
+namespace RENVEVIK
+{
+    [CustomLuaClass]
+    public class CustomHttpDownload
+    {
+        private static List<Action> _streamActionList = new List<Action>();
+        private static List<Action> _runStreamActinList = new List<Action>();
+
+        public static void ReadStreamAsync(Stream stream, int size, Action<IAsyncResult, byte[]> readCallback)
+        {
+            try
+            {
+                byte[] buffer = new byte[size];
+                stream.BeginRead(buffer, 0, buffer.Length, asyncResult =>
+                {
+                    lock (_streamActionList)
+                    {
+                        _streamActionList.Add(() => readCallback(asyncResult, buffer.ToArray()));
+                    }
+                }, stream);
+            }
+            catch (IOException e)
+            {
+                Debug.LogError(string.Format("{0}\n{1}", e.Message, e.StackTrace));
+            }
+        }
+
+        private static List<Action> _responseActionList = new List<Action>();
+        private static List<Action> _runResponseActinList = new List<Action>();
+
+        public static void DownloadAsync(HttpWebRequest request, Action<IAsyncResult> respCallback)
+        {
+            try
+            {
+                request.BeginGetResponse(asyncResult =>
+                {
+                    lock (_responseActionList)
+                    {
+                        _responseActionList.Add(() => respCallback(asyncResult));
+                    }
+                }, request);
+            }
+            catch (WebException e)
+            {
+                Debug.LogError(string.Format("{0}\n{1}", e.Message, e.StackTrace));
+            }
+        }
+
+        [DoNotToLua]
+        public static void CheckAsyncCallback()
+        {
+            lock (_responseActionList)
+            {
+                if (_responseActionList.Count > 0)
+                {
+                    _runResponseActinList.Clear();
+                    _runResponseActinList.AddRange(_responseActionList);
+                    _responseActionList.Clear();
+                }
+            }
+
+            if (_runResponseActinList.Count > 0)
+            {
+                foreach (var action in _runResponseActinList)
+                {
+                    action();
+                }
+                _runResponseActinList.Clear();
+            }
+
+            //stream
+            lock (_streamActionList)
+            {
+                if (_streamActionList.Count > 0)
+                {
+                    _runStreamActinList.Clear();
+                    _runStreamActinList.AddRange(_streamActionList);
+                    _streamActionList.Clear();
+                }
+            }
+
+            if (_runStreamActinList.Count > 0)
+            {
+                foreach (var action in _runStreamActinList)
+                {
+                    action();
+                }
+                _runStreamActinList.Clear();
+            }
+        }
+
+    }
+}
