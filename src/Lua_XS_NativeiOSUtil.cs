@@ -81,7 +81,7 @@ public class Lua_XS_NativeiOSUtil : LuaObject {
 	[Preserve]
 	static public int InitGarnorexSDKLua_s(IntPtr l) {
 		try {
-			RENVEVIK.NativeiOSUtil.InitGarnorexSDKLua();
+			RENVEVIK.NativeiOSUtil.InitEjoySDKLua();
 			pushValue(l,true);
 			return 1;
 		}

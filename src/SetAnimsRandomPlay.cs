@@ -54,7 +54,7 @@ public class SetAnimsRandomPlay : MonoBehaviour {
 			data.currIndex = 0;
 
 			foreach (AnimationState state  in data.animation) {
-				if (data.animation.clip == state.clip) {
+				if (data.animation.clip == state.clip && index < ranges.Count) {
 					data.currIndex = index;
 				}
 				// States past the end of ranges are left out of the cycle.

@@ -90,7 +90,7 @@ namespace RENVEVIK
                 fpsAccumulator = 0;
                 if (currentFPSResult < targetFPS && currentFPS >= 0)
                 {
-                    float ratio = currentFPS / targetFPS;
+                    float ratio = currentFPSResult / targetFPS;
                     ratio = Mathf.Clamp(ratio, 0.5f, 1);
                     activeDownsampling = ratio;
                 }
@@ -105,7 +105,6 @@ namespace RENVEVIK
 
         void PrepareRenderTexture()
         {
-            activeDownsampling = 0.5F;//test code...
             int width = Mathf.RoundToInt(Screen.width * activeDownsampling);
             int height = Mathf.RoundToInt(Screen.height * activeDownsampling);
 
@@ -114,10 +113,6 @@ namespace RENVEVIK
                 return;
             }
             if (usingRenderTexture != null && usingRenderTexture.width == width && usingRenderTexture.height == height && usingRenderTexture.IsCreated())
-            {
-                return;
-            }
-            if (usingRenderTexture != null && usingRenderTexture.IsCreated())
             {
                 return;
             }

@@ -83,6 +83,7 @@ namespace RENVEVIK
 		private static void _StartCommandBuffer()
 		{
 			var cb = _GetCommandBuffer();
+			_getCamera().RemoveCommandBuffer(CameraEvent.BeforeImageEffects,cb);
 			_getCamera().AddCommandBuffer(CameraEvent.BeforeImageEffects,cb);
 		}
 

@@ -231,6 +231,8 @@ namespace RENVEVIK
                 {
                     if(position.z >= downVertex.z && position.z <= topVertex.z) 
                     {
+                        Vector3 oldTarPosition = lastCheckPosition[j];
+                        lastCheckPosition[j] = position;
                         // Texel range covering the square of interactRadius around the object. For
                         // example, an x offset of 4, radius 1 and scale 0.5 give columns 6 to 10.
                         int startX = (int)((position.x - leftVertex.x - interactRadius) / scaleHorizontal);
@@ -266,8 +268,6 @@ namespace RENVEVIK
                                     }
                                     tarColor.a = Mathf.Clamp01(tarColor.a);
 
-                                    Vector3 oldTarPosition = lastCheckPosition[j];
-                                    lastCheckPosition[j] = position;
                                     moveDirection = position - oldTarPosition;
                                     // If the object has not moved, Normalize leaves a zero vector.
                                     moveDirection.Normalize();

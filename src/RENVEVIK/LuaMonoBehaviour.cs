@@ -333,7 +333,7 @@ namespace RENVEVIK
                 }
                 else if (Mode == BindMode.Table)
                 {
-                    functions[(int)BehaviourType.FixedUpdate].call(LuaTable, this.gameObject, Parameters);
+                    functions[(int)BehaviourType.FixedUpdate].call(LuaTable, this.gameObject, Parameters, this);
                 }
             }
         }

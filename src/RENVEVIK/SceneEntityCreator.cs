@@ -149,11 +149,11 @@ namespace RENVEVIK
             if (_isInit)
                 return;
 
-            // Every slot is overwritten with id 0, weight 0 and fakeRandom false. Values in the
-            // array before the first Init do not survive it.
+            // Each empty slot gets id 0, weight 0 and fakeRandom false; set entries are kept.
             for (int i = 0; i < random.Length; i++)
             {
-                random[i] = new SEItemRandom(0, 0, false);
+                if (random[i] == null)
+                    random[i] = new SEItemRandom(0, 0, false);
             }
 
 		    _isInit = true;

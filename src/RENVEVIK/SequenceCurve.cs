@@ -38,7 +38,7 @@ namespace RENVEVIK
             if (_dCurrIndex >= _lstCurves.Length)
             {
                 _dRepeatCnt--;
-                _dCurrIndex = 1;
+                _dCurrIndex = 0;
                 if (_dRepeatCnt <= 0)
                 {
                     if (_cbComplete != null)

@@ -44,7 +44,7 @@ namespace RENVEVIK{
 
 				foreach (AnimationState state  in data.animation) {
 					// The Animation's default clip sets the starting index.
-					if (data.animation.clip == state.clip) {
+					if (data.animation.clip == state.clip && index < data.clipsDuration.Count) {
 						data.currIndex = index;
 					}
 					// States past the end of clipsDuration are left out of the cycle.

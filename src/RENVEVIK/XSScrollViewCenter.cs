@@ -108,7 +108,7 @@ namespace RENVEVIK{
 				_scrollingObj.transform.localScale = new Vector3(scale,scale,scale);
 			}
 			//后一个物体的缩放
-			if(childIndex < 4)
+			if(childIndex < _childrenPos.Count - 1)
 			{
                 distance = Mathf.Abs(_container.localPosition.x - _childrenPos[childIndex + 1]);                
                 distance = distance > 642f ? 642f : distance;

@@ -396,8 +396,8 @@ namespace Slate
                 if (group && localPlayerGrounp)
                 {
                     // GetLocalPlayerVocation is called once per group, making one Lua call each
-                    // time.
-                    if (localPlayerGrounp.vocation == GetLocalPlayerVocation())
+                    // time. A Common group never matches: its actor getter comes back here.
+                    if (localPlayerGrounp.vocation != LocalPlayerVocation.Common && localPlayerGrounp.vocation == GetLocalPlayerVocation())
                     {
                         actorObj = group.actor;
                     }

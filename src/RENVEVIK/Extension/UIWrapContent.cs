@@ -367,7 +367,7 @@ namespace RENVEVIK.Extension
 						// Reverses the layout after removing the pivot offset: column *
 						// sectionCount + row.
 						var index = Mathf.FloorToInt((absPosX - m_Padding.left) / (mItemSize.x + m_Spacing.x)) * m_SectionCount
-									+ Mathf.FloorToInt((absPosY + m_Padding.top) / (mItemSize.y + m_Spacing.y));
+									+ Mathf.FloorToInt((absPosY - m_Padding.top) / (mItemSize.y + m_Spacing.y));
 
 						// Slots that would land outside the list stay where they are, so wrapping
 						// stops at either end.
@@ -389,7 +389,7 @@ namespace RENVEVIK.Extension
 						absPosY -= (1f - item.pivot.y) * mItemSize.y;
 
 						var index = Mathf.FloorToInt((absPosX - m_Padding.left) / (mItemSize.x + m_Spacing.x)) * m_SectionCount
-									+ Mathf.FloorToInt((absPosY + m_Padding.top) / (mItemSize.y + m_Spacing.y));
+									+ Mathf.FloorToInt((absPosY - m_Padding.top) / (mItemSize.y + m_Spacing.y));
 
 						if (m_ItemCount < 0 || (0 <= index && index < m_ItemCount))
 						{
@@ -422,7 +422,7 @@ namespace RENVEVIK.Extension
 						absPosY -= (1f - item.pivot.y) * mItemSize.y;
 
 						// Vertical layout: row * sectionCount + column.
-						var index = Mathf.FloorToInt((absPosY + m_Padding.top) / (mItemSize.y + m_Spacing.y)) * m_SectionCount
+						var index = Mathf.FloorToInt((absPosY - m_Padding.top) / (mItemSize.y + m_Spacing.y)) * m_SectionCount
 									+ Mathf.FloorToInt((absPosX - m_Padding.left) / (mItemSize.x + m_Spacing.x));
 
 						if (m_ItemCount < 0 || (0 <= index && index < m_ItemCount))
@@ -442,7 +442,7 @@ namespace RENVEVIK.Extension
 						var absPosY = -itemLocalPos.y;
 						absPosY -= (1f - item.pivot.y) * mItemSize.y;
 
-						var index = Mathf.FloorToInt((absPosY + m_Padding.top) / (mItemSize.y + m_Spacing.y)) * m_SectionCount
+						var index = Mathf.FloorToInt((absPosY - m_Padding.top) / (mItemSize.y + m_Spacing.y)) * m_SectionCount
 									+ Mathf.FloorToInt((absPosX - m_Padding.left) / (mItemSize.x + m_Spacing.x));
 
 						if (m_ItemCount < 0 || (0 <= index && index < m_ItemCount))
@@ -486,7 +486,7 @@ namespace RENVEVIK.Extension
 				absPosY -= (1f - item_tf.pivot.y) * mItemSize.y;
 
 				realIndex = Mathf.FloorToInt((absPosX - m_Padding.left) / (mItemSize.x + m_Spacing.x)) * m_SectionCount
-							+ Mathf.FloorToInt((absPosY + m_Padding.top) / (mItemSize.y + m_Spacing.y));
+							+ Mathf.FloorToInt((absPosY - m_Padding.top) / (mItemSize.y + m_Spacing.y));
 			}
 			else
 			{
@@ -496,7 +496,7 @@ namespace RENVEVIK.Extension
 				var absPosY = -item_tf.localPosition.y;
 				absPosY -= (1f - item_tf.pivot.y) * mItemSize.y;
 
-				realIndex = Mathf.FloorToInt((absPosY + m_Padding.top) / (mItemSize.y + m_Spacing.y)) * m_SectionCount
+				realIndex = Mathf.FloorToInt((absPosY - m_Padding.top) / (mItemSize.y + m_Spacing.y)) * m_SectionCount
 							+ Mathf.FloorToInt((absPosX - m_Padding.left) / (mItemSize.x + m_Spacing.x));
 			}
 			item.name = realIndex.ToString();

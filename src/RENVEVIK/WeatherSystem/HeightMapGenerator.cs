@@ -32,8 +32,8 @@ namespace RENVEVIK.WeatherSystem
             Ray ray = camHeight.ViewportPointToRay(vec4WorldHeight);
 
             RaycastHit hitHeight;
-            // Only surfaces within 20 units below the camera are found, since the near plane is 0.
-            if (Physics.Raycast(ray, out hitHeight, 20.0f, hitLayer))
+            // The ray starts at the camera, as the near plane is 0, and reaches the far clip.
+            if (Physics.Raycast(ray, out hitHeight, camHeight.farClipPlane, hitLayer))
             {
                 if (hitHeight.transform == null)
                 {

@@ -250,7 +250,7 @@ namespace RENVEVIK.WeatherSystem
                 aryVertices.Add(vecPosition);
 
                 //随机得到当前雨滴样式，对应texturemap的u偏移
-                int nSplashType = Random.Range(0, 5);
+                int nSplashType = Random.Range(1, 5);
                 float fSplashOffset = 0.25f * (nSplashType - 1);
 
                 //hanlde雨滴贴图的uv信息

@@ -28,9 +28,9 @@ namespace RENVEVIK.WeatherSystem
         private RenderTexture _rtReflectMap;
 
         // Use this for initialization
-        void Start()
+        void OnEnable()
         {
-            // A 512 square map with a 16-bit depth buffer, created once in Start.
+            // A 512 square map with a 16-bit depth buffer, created on each enable as OnDisable destroys it.
             _iRenderTextureSize = 512;
             //创建反射贴图
             _rtReflectMap = new RenderTexture(_iRenderTextureSize,
@@ -172,7 +172,7 @@ namespace RENVEVIK.WeatherSystem
 
             if (_camReflectScene)
             {
-                DestroyImmediate(_camReflectScene);
+                DestroyImmediate(_camReflectScene.gameObject);
                 _camReflectScene = null;
             }
         }

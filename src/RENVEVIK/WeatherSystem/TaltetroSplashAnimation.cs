@@ -50,7 +50,7 @@ namespace RENVEVIK.WeatherSystem
 
             m_fSplashAnimationAlpha             = fAlpha;
             m_fSplashCurrentPlayDuration        = UnityEngine.Random.Range(0.8f, 1.2f);
-            m_fSplashAnimationScale             = (fScale * UnityEngine.Random.Range(0.0f, 1.0f) > 0.5f) ? -1.0f : 1.0f;
+            m_fSplashAnimationScale             = fScale * ((UnityEngine.Random.Range(0.0f, 1.0f) > 0.5f) ? -1.0f : 1.0f);
             m_vec3SplashAnimationPosition       = vec3TargetPosition;
 
             m_fElapseTime                       = 0.0f;
@@ -188,6 +188,7 @@ namespace RENVEVIK.WeatherSystem
                     m_arySplashTransformMatrices[m_nRunningObjectCount].m00 = splash.GetSplashAnimationScale();
                     m_arySplashTransformMatrices[m_nRunningObjectCount].m11 = splash.GetSplashAnimationScale();
                     m_arySplashTransformMatrices[m_nRunningObjectCount].m22 = splash.GetSplashAnimationScale();
+                    m_arySplashTransformMatrices[m_nRunningObjectCount].m33 = 1.0f;
                     Vector3 vec3Position = splash.GetSplashAnimationPosition();
                     m_arySplashTransformMatrices[m_nRunningObjectCount].m03 = vec3Position.x;
                     m_arySplashTransformMatrices[m_nRunningObjectCount].m13 = vec3Position.y;

@@ -149,7 +149,7 @@ namespace Slate.ActionClips
         protected override void OnUpdate(float time)
         {
             float t = Easing.Ease(interpolation, wasBlurFactor, blurFactor, GetClipWeight(time));
-            t = Mathf.Clamp(t, 0.01f, 100f);
+            t = Mathf.Clamp(t, 0f, 0.99f);
             PostProcessingProfile profile = PostProcessingBehaviourImplementerHelper.cinematicInstanceProfile;
 
             if (null == profile || null == profile.radialBlur)
@@ -230,7 +230,7 @@ namespace Slate.ActionClips
         protected override void OnUpdate(float time)
         {
             float t = Easing.Ease(interpolation, wasContribution, contribution, GetClipWeight(time));
-            t = Mathf.Clamp(t, 0.01f, 100f);
+            t = Mathf.Clamp(t, 0f, 1f);
             PostProcessingProfile profile = PostProcessingBehaviourImplementerHelper.cinematicInstanceProfile;
             if (null == profile || null == profile.userLut)
                 return;
@@ -304,7 +304,7 @@ namespace Slate.ActionClips
         protected override void OnUpdate(float time)
         {
             float t = Easing.Ease(interpolation, wasOpacity, opacity, GetClipWeight(time));
-            t = Mathf.Clamp(t, 0.01f, 100f);
+            t = Mathf.Clamp(t, 0f, 1f);
             PostProcessingProfile profile = PostProcessingBehaviourImplementerHelper.cinematicInstanceProfile;
 
             if (null == profile || null == profile.vignette)

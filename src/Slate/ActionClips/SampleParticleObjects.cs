@@ -14,8 +14,7 @@ namespace Slate.ActionClips {
         /// </summary>
         private float duration { get; set; }
         /// <summary>
-        /// Only lowered, never raised, across plays. It starts at 0, so it stays 0 unless a
-        /// system's multiplier is 0 or less.
+        /// Grows to the longest startLifetimeMultiplier seen and never shrinks between plays.
         /// </summary>
         private float startLifetimeMultiplier { get; set; }
         private float startLifetime { get { return ( particlesObject != null ) ? startLifetimeMultiplier : 0; } }
@@ -62,7 +61,7 @@ namespace Slate.ActionClips {
                 if ( p.main.duration >= duration ) {
                     duration = p.main.duration;
                 }
-                if ( p.main.startLifetimeMultiplier <= startLifetimeMultiplier ) {
+                if ( p.main.startLifetimeMultiplier >= startLifetimeMultiplier ) {
                     startLifetimeMultiplier = p.main.startLifetimeMultiplier;
                 }
                 p.Play();

@@ -41,7 +41,7 @@ namespace Slate.ActionClips {
             }
 
             if ( temporary ) {
-                CinematicLuaHelper.SetLocalPlayerPosition(targetPos);
+                CinematicLuaHelper.SetLocalPlayerPosition(lastPos);
             }
         }
 

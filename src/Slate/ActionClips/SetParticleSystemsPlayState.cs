@@ -15,8 +15,8 @@ namespace Slate.ActionClips {
         public ActorPlayState playState;
         public override string info { get { return string.Format("{0} Particle", playState); } }
 
-        private bool lastState;
-        private bool currentState;
+        private Dictionary<ParticleSystem, bool> lastStates = new Dictionary<ParticleSystem, bool>();
+        private Dictionary<ParticleSystem, bool> currentStates = new Dictionary<ParticleSystem, bool>();
         private bool temporary;
         /// <summary>
         /// Systems found on enter. Exit and both reverse callbacks act on this same list.
@@ -30,19 +30,19 @@ namespace Slate.ActionClips {
                 particles = new List<ParticleSystem>();
             }
             particles.Clear();
+            lastStates.Clear();
+            currentStates.Clear();
             // Inactive child systems are not returned by the default GetComponentsInChildren, so
             // they are left alone.
             ParticleSystem[] _particles = actor.GetComponentsInChildren<ParticleSystem>();
             foreach (ParticleSystem particle in _particles)
             {
                 particles.Add(particle);
-                // lastState and currentState are single fields overwritten for each system. After
-                // the loop they hold the last system's values, and exit and reverse apply those to
-                // every system.
-                lastState = particle.isPlaying;
+                // Each system keeps its own states, which exit and reverse apply back to it.
+                lastStates[particle] = particle.isPlaying;
                 if (playState == ActorPlayState.Toggle)
                 {
-                    if (lastState)
+                    if (lastStates[particle])
                     {
                         particle.Stop();
                     }
@@ -62,7 +62,7 @@ namespace Slate.ActionClips {
                         particle.Stop();
                     }
                 }
-                currentState = particle.isPlaying;
+                currentStates[particle] = particle.isPlaying;
 
             }
             // Zero length keeps the play state: exit and both reverse callbacks then do nothing.
@@ -75,7 +75,7 @@ namespace Slate.ActionClips {
                 {
                     // Exit inverts currentState: if the systems ended up playing, they are
                     // stopped.
-                    if (currentState)
+                    if (currentStates[_particle])
                     {
                         _particle.Stop();
                     }
@@ -91,7 +91,7 @@ namespace Slate.ActionClips {
             if ( temporary ) {
                 foreach (ParticleSystem particle in particles)
                 {
-                    if (currentState)
+                    if (currentStates[particle])
                     {
                         particle.Play();
                     }
@@ -109,13 +109,13 @@ namespace Slate.ActionClips {
             {
                 foreach (ParticleSystem particle in particles)
                 {
-                    if (lastState)
+                    if (lastStates[particle])
                     {
-                        particle.Stop();
+                        particle.Play();
                     }
                     else
                     {
-                        particle.Play();
+                        particle.Stop();
                     }
                 }
             }

@@ -1,0 +1,9 @@
+using SLua;
+
+namespace RENVEVIK
+{
+	[CustomLuaClass]
+	public class CustomZip
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace RENVEVIK.Extension
+{
+	public class UIPrimitiveBase : MonoBehaviour
+	{
+	}
+}

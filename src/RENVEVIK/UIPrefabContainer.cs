@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace RENVEVIK
+{
+	public class UIPrefabContainer : MonoBehaviour
+	{
+	}
+}

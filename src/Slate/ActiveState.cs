@@ -1,0 +1,9 @@
+namespace Slate
+{
+    public enum ActiveState
+    {
+        Enable,
+        Disable,
+        Toggle,
+    }
+}

@@ -1,0 +1,9 @@
+namespace Slate
+{
+    public enum ActorPlayState
+    {
+        Play,
+        Stop,
+        Toggle,
+    }
+}

@@ -1,0 +1,8 @@
+namespace Slate
+{
+    public enum CutsceneEventType
+    {
+        OnCutsceneStarted,
+        OnCutsceneStopped,
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace Slate
+{
+    public class NormalPlayRunningReplaceAsset : ScriptableObject
+    {
+    }
+}

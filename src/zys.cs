@@ -1,0 +1,2 @@
+namespace zys {}
+namespace zys.UI {}
