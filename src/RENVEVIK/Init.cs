@@ -199,6 +199,7 @@ namespace RENVEVIK
             // Old patches are removed before the Lua VM is created.
             AppStartupCheck.Check2DeleteOldPatch();
             l = new LuaSvr();
+            gameObject.AddComponent<ThreadCallbackHandler>();
             LuaObject.init(l.luaState.L);
             Bind2Lua.BindAtPatch(l.luaState.L);
             l.init(null, () =>

@@ -6,6 +6,6 @@ namespace SLua
 	public delegate int LuaCSFunction(IntPtr l);
 	public class CustomLuaClassAttribute : Attribute { }
 	public class DoNotToLuaAttribute : Attribute { }
-	public class LuaBinderAttribute : Attribute { public int order; public LuaBinderAttribute(int order) { this.order = order; } }
+	public class LuaBinderAttribute : Attribute { public LuaBinderAttribute(int order) { } }
 	public class MonoPInvokeCallbackAttribute : Attribute { public MonoPInvokeCallbackAttribute(Type t) { } }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using RENVEVIK.Extension;
 using SLua;
 using UnityEngine;
@@ -102,12 +103,30 @@ public class SLuaTests
 		Assert.Equal(Color.red, cfg.heightFogColor);
 	}
 
+	// The same Lua function gives the same delegate, so it can be removed again.
+	[Fact]
+	public void LuaFunctionsJoinAndLeaveADelegate()
+	{
+		var svr = Server(Lua_System_Net_WebRequest.reg, Lua_System_Net_HttpWebRequest.reg);
+		var req = System.Net.WebRequest.CreateHttp("http://localhost/");
+		var f = (LuaFunction)Run(svr, @"return function(req)
+			local t = {out = ''}
+			local a = function(code) t.out = t.out .. 'a' .. code end
+			req.ContinueDelegate = a
+			req.ContinueDelegate = {'+=', function(code) t.out = t.out .. 'b' .. code end}
+			req.ContinueDelegate = {'-=', a}
+			return t
+		end");
+		var t = (LuaTable)f.call(req);
+		req.ContinueDelegate(100, new System.Net.WebHeaderCollection());
+		Assert.Equal("b100", t["out"]);
+	}
+
 	[Fact]
 	public void ScriptFindsTheBoundTables()
 	{
-		var svr = Server(SLua.BindUnity.GetBindList());
-		Lua_XS_CurveData.reg(svr.luaState.L);
-		Lua_System_String.reg(svr.luaState.L);
+		var svr = Server(BindUnity.GetBindList());
+		foreach (var reg in BindUnityUI.GetBindList().Concat(BindCustom.GetBindList())) reg(svr.luaState.L);
 		Assert.Equal(true, Run(svr, "return type(XS.CurveData) == 'table' and type(UnityEngine.Camera) == 'table' and type(System.String) == 'table'"));
 	}
 }

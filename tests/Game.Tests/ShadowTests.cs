@@ -9,12 +9,19 @@ using Xunit;
 // Fake shadows, shadow matrices and the scene-look scripts on the engine stand-in; what Lua calls goes through real Lua and the game's wrappers.
 public class ShadowTests
 {
-	// A fresh scene with a main camera; the shader loader reads the Lua state of the moment anew.
+	// No Lua state, and the shader loader forgets the Lua table it found.
+	static void NoLua()
+	{
+		LuaSvr.Instance = null;
+		LuaAssetBundleLoader.loaderLuaTable = null;
+		LuaAssetBundleLoader.loaderLuaFunctions = null;
+	}
+
+	// A fresh scene with a main camera and no Lua.
 	static Camera Scene()
 	{
 		EngineHost.Reset();
-		LuaAssetBundleLoader.loaderLuaTable = null;
-		LuaAssetBundleLoader.loaderLuaFunctions = null;
+		NoLua();
 		var cam = new GameObject("Main Camera").AddComponent<Camera>();
 		cam.gameObject.tag = "MainCamera";
 		return cam;
@@ -128,9 +135,13 @@ public class ShadowTests
 		Lua(@"local s = ... pkgLoaderMgr = {
 			isUseSimulate = function(dir) return dir ~= 'ABScene' end,
 			loadSceneAsset = function(ab, asset) if ab == 'shader_xs_fakeshadowcast' and asset == 'FakeShadowCast' then return s end end }", bundled);
-		Role<FakeShadowsBehaviour>(Vector3.zero, null, 1);
-		Role<FakeShadowFadeBehaviour>(Vector3.zero, null, 1);
-		Assert.Same(bundled, ((Material)Assert.Single(Draws(cam)).args[1]).shader);
+		try
+		{
+			Role<FakeShadowsBehaviour>(Vector3.zero, null, 1);
+			Role<FakeShadowFadeBehaviour>(Vector3.zero, null, 1);
+			Assert.Same(bundled, ((Material)Assert.Single(Draws(cam)).args[1]).shader);
+		}
+		finally { NoLua(); }
 	}
 
 	[Fact]

@@ -21,12 +21,12 @@ namespace RENVEVIK.PostProcessing
 
         float m_Time;
 
-        protected virtual void OnEnable()
+        void OnEnable()
         {
             m_Time = 0f;
         }
 
-        protected virtual void Update()
+        void Update()
         {
             if (postProcessing == null || postProcessing.profile == null)
                 return;
