@@ -384,14 +384,14 @@ return S";
 		// operation: 0 assigns, 1 adds, 2 removes. Pushes nothing for nil or a C# delegate.
 		public static int extractFunction(IntPtr l, int p)
 		{
-			int t = LuaDLL.lua_type(l, p), op = 0;
+			int t = LuaDLL.lua_type(l, p);
 			if (t == LuaDLL.LUA_TNIL || t == LuaDLL.LUA_TUSERDATA) return 0;
 			if (t == LuaDLL.LUA_TFUNCTION) { LuaDLL.lua_pushvalue(l, p); return 0; }
 			if (t != LuaDLL.LUA_TTABLE) throw new Exception("expect function at argument " + p);
 			p = LuaDLL.lua_absindex(l, p);
 			LuaDLL.lua_rawgeti(l, p, 1);
 			string s = LuaDLL.lua_tostring(l, -1);
-			op = s == "+=" ? 1 : s == "-=" ? 2 : 0;
+			int op = s == "+=" ? 1 : s == "-=" ? 2 : 0;
 			LuaDLL.lua_pop(l, 1);
 			LuaDLL.lua_rawgeti(l, p, 2);
 			return op;

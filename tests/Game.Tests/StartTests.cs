@@ -29,6 +29,8 @@ public class StartTests : IDisposable
 	{
 		EngineHost.AssetsPath = assets;
 		Application.persistentDataPath = persistent;
+		// Init's handler calls into its own VM; later tests have VMs of their own.
+		LuaState.errorDelegate = null;
 		EngineHost.Reset();
 	}
 
