@@ -8,11 +8,7 @@ namespace DynamicShadowProjector
 		public enum TextureAlignment { None, TargetAxisX, TargetAxisY, TargetAxisZ }
 		public enum UpdateFunction { OnPreCull, LateUpdate, UpdateTransform }
 		[System.Serializable]
-		public struct ReplaceShader
-		{
-			public string renderType;
-			public Shader shader;
-		}
+		public struct ReplaceShader { }
 
 		public Vector3 shadowProjDiretion;
 		public Vector3 shadowProjOffest;

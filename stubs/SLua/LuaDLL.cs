@@ -14,12 +14,11 @@ namespace SLua
 		[DllImport(LIB)] public static extern void lua_settop(IntPtr l, int idx);
 		[DllImport(LIB)] public static extern int lua_gettop(IntPtr l);
 		[DllImport(LIB)] public static extern int lua_isuserdata(IntPtr l, int idx);
-		[DllImport(LIB)] public static extern int lua_getglobal(IntPtr l, string name);
-		[DllImport(LIB)] internal static extern void lua_callk(IntPtr l, int nargs, int nresults, IntPtr ctx, IntPtr k);
+		[DllImport(LIB)] public static extern int lua_getglobal(IntPtr l, [MarshalAs(UnmanagedType.LPUTF8Str)] string name);
 		[DllImport(LIB)] internal static extern int lua_pcallk(IntPtr l, int nargs, int nresults, int errfunc, IntPtr ctx, IntPtr k);
 		[DllImport(LIB)] internal static extern IntPtr luaL_newstate();
 		[DllImport(LIB)] internal static extern void luaL_openlibs(IntPtr l);
-		[DllImport(LIB)] internal static extern int luaL_loadbufferx(IntPtr l, byte[] buff, UIntPtr size, string name, string mode);
+		[DllImport(LIB)] internal static extern int luaL_loadbufferx(IntPtr l, byte[] buff, UIntPtr size, [MarshalAs(UnmanagedType.LPUTF8Str)] string name, [MarshalAs(UnmanagedType.LPUTF8Str)] string mode);
 		[DllImport(LIB)] internal static extern int lua_type(IntPtr l, int idx);
 		[DllImport(LIB)] internal static extern int lua_absindex(IntPtr l, int idx);
 		[DllImport(LIB)] internal static extern void lua_rotate(IntPtr l, int idx, int n);
@@ -38,15 +37,22 @@ namespace SLua
 		[DllImport(LIB)] internal static extern IntPtr lua_newuserdatauv(IntPtr l, UIntPtr size, int nuvalue);
 		[DllImport(LIB)] internal static extern int lua_setmetatable(IntPtr l, int idx);
 		[DllImport(LIB)] internal static extern void lua_createtable(IntPtr l, int narr, int nrec);
-		[DllImport(LIB)] internal static extern int lua_getfield(IntPtr l, int idx, string k);
-		[DllImport(LIB)] internal static extern void lua_setfield(IntPtr l, int idx, string k);
+		[DllImport(LIB)] internal static extern int lua_getfield(IntPtr l, int idx, [MarshalAs(UnmanagedType.LPUTF8Str)] string k);
+		[DllImport(LIB)] internal static extern void lua_setfield(IntPtr l, int idx, [MarshalAs(UnmanagedType.LPUTF8Str)] string k);
 		[DllImport(LIB)] internal static extern int lua_rawgeti(IntPtr l, int idx, long n);
 		[DllImport(LIB)] internal static extern void lua_rawseti(IntPtr l, int idx, long n);
 		[DllImport(LIB)] internal static extern UIntPtr lua_rawlen(IntPtr l, int idx);
 
 		public static void lua_pop(IntPtr l, int n) { lua_settop(l, -n - 1); }
 		public static bool lua_isnil(IntPtr l, int idx) { return lua_type(l, idx) == LUA_TNIL; }
-		public static void lua_call(IntPtr l, int nargs, int nresults) { lua_callk(l, nargs, nresults, IntPtr.Zero, IntPtr.Zero); }
+		// A Lua error must not unwind through C# frames, nor go unprotected: a failed call pops its message and throws it.
+		public static void lua_call(IntPtr l, int nargs, int nresults)
+		{
+			if (lua_pcallk(l, nargs, nresults, 0, IntPtr.Zero, IntPtr.Zero) == 0) return;
+			string msg = lua_tostring(l, -1);
+			lua_pop(l, 1);
+			throw new Exception(msg);
+		}
 		public static void lua_pushstring(IntPtr l, string s)
 		{
 			if (s == null) { lua_pushnil(l); return; }

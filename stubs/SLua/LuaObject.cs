@@ -89,10 +89,7 @@ return S";
 		{
 			pushS(l, k);
 			LuaDLL.lua_rotate(l, -nargs - 1, 1);
-			if (LuaDLL.lua_pcallk(l, nargs, nres, 0, IntPtr.Zero, IntPtr.Zero) == 0) return;
-			string msg = LuaDLL.lua_tostring(l, -1);
-			LuaDLL.lua_pop(l, 1);
-			throw new Exception(msg);
+			LuaDLL.lua_call(l, nargs, nres);
 		}
 
 		internal static bool pcall(IntPtr l, int nargs, int nres, int err)

@@ -89,12 +89,16 @@ namespace SLua
 			return ret;
 		}
 
-		// Hands the error message on top of the stack to errorDelegate.
+		// Hands the error message on top of the stack to errorDelegate; if that fails too, both go to the log.
 		internal static void report(IntPtr l)
 		{
 			string msg = LuaDLL.lua_tostring(l, -1);
-			if (errorDelegate != null) errorDelegate(msg);
-			else Debug.LogError(msg);
+			if (errorDelegate != null)
+			{
+				try { errorDelegate(msg); return; }
+				catch (Exception e) { msg += "\n" + e.Message; }
+			}
+			Debug.LogError(msg);
 		}
 	}
 

@@ -64,6 +64,7 @@ namespace Slate
 					OnUpdate(time - startTime);
 				else if (state == 1)
 				{
+					OnUpdate(0);
 					state = 0;
 					OnReverse();
 				}

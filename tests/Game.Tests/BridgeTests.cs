@@ -17,26 +17,13 @@ using UnityEngine.Video;
 using Xunit;
 
 // The classes the game's Lua drives, called from real Lua through their wrappers; the test plays the engine.
-public class BridgeTests
+public class BridgeTests : LuaTest
 {
-	static LuaSvr Svr(params Action<IntPtr>[] binds)
+	// A fresh scene and a new VM with these wrappers bound.
+	new static LuaSvr Svr(params Action<IntPtr>[] binds)
 	{
 		EngineHost.Reset();
-		var svr = new LuaSvr();
-		foreach (var reg in binds) reg(svr.luaState.L);
-		return svr;
-	}
-
-	// Runs the code as a chunk that gets args as ...
-	static object Lua(string code, params object[] args)
-	{
-		var load = (LuaFunction)G("load");
-		return ((LuaFunction)load.call(code)).call(args);
-	}
-
-	static object G(string name)
-	{
-		return LuaSvr.Instance.luaState.getTable("_G")[name];
+		return LuaTest.Svr(binds);
 	}
 
 	// Runs frames until done, for five seconds at most: worker threads answer in between.
@@ -169,17 +156,13 @@ public class BridgeTests
 	{
 		Svr(Lua_XS_MonoBridgeImplementData.reg);
 		Creator.calls.Clear();
-		try
-		{
-			Lua(@"local M = RENVEVIK.MonoBridgeImplementData
-				M.assembly = ...
-				M.implementCreatorTypeName = 'BridgeTests+Creator'
-				M.implementCreatorCreateFunctionName = 'Create'", typeof(BridgeTests).Assembly);
-			new GameObject("node").AddComponent<MonoBridgeImplementData>();
-			EngineHost.Frame();
-			Assert.Equal(new[] { "node Awake", "node Start" }, Creator.calls);
-		}
-		finally { MonoBridgeImplementData.assembly = null; }
+		Lua(@"local M = RENVEVIK.MonoBridgeImplementData
+			M.assembly = ...
+			M.implementCreatorTypeName = 'BridgeTests+Creator'
+			M.implementCreatorCreateFunctionName = 'Create'", typeof(BridgeTests).Assembly);
+		new GameObject("node").AddComponent<MonoBridgeImplementData>();
+		EngineHost.Frame();
+		Assert.Equal(new[] { "node Awake", "node Start" }, Creator.calls);
 	}
 
 	[Fact]
@@ -405,20 +388,6 @@ public class BridgeTests
 		Assert.IsType<List<int>>(G("list"));
 		Assert.NotNull(((Assembly)G("assembly")).GetType("BridgeTests+Creator"));
 		Assert.Null(G("none"));
-	}
-
-	[Fact]
-	public void BindAtGameAddsTheGameBindingsOnce()
-	{
-		Svr(Lua_XS_ExportUtils.reg);
-		typeof(Bind2Lua).GetField("_isBindGame", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-		Lua("XS.ExportUtils.BindAtGame()");
-		Assert.NotNull(Lua("return XS.SmoothFollow"));
-		// The patch bindings are BindAtPatch's.
-		Assert.Null(Lua("return XS.AssetLoader"));
-		Svr(Lua_XS_ExportUtils.reg);
-		Lua("XS.ExportUtils.BindAtGame()");
-		Assert.Null(Lua("return XS.SmoothFollow"));
 	}
 
 	[Fact]

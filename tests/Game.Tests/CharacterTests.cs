@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using RENVEVIK;
 using SLua;
 using UnityEngine;
@@ -8,21 +7,13 @@ using UnityEngine.EventSystems;
 using Xunit;
 
 // Camera follow, the test players, and the character and animation components, run on the engine stand-in.
-public class CharacterTests
+public class CharacterTests : LuaTest
 {
-	static int scripts;
-
-	// Runs the code as a script from Resources, as Init does, with the wrappers bound; answers the function it returns.
-	static LuaFunction Lua(string code, params Action<IntPtr>[] binds)
+	// Runs the code in a new VM with the wrappers bound; answers the function it returns.
+	static LuaFunction LuaFn(string code, params Action<IntPtr>[] binds)
 	{
-		var svr = new LuaSvr();
-		foreach (var reg in binds) reg(svr.luaState.L);
-		string dir = Path.Combine(Path.GetTempPath(), "chars-lua"), name = "chars" + ++scripts, assets = EngineHost.AssetsPath;
-		Directory.CreateDirectory(Path.Combine(dir, "Resources"));
-		File.WriteAllText(Path.Combine(dir, "Resources", name + ".lua"), code);
-		EngineHost.AssetsPath = dir;
-		try { return (LuaFunction)svr.xsStart(name); }
-		finally { EngineHost.AssetsPath = assets; }
+		Svr(binds);
+		return (LuaFunction)Lua(code);
 	}
 
 	static List<string> Errors()
@@ -89,7 +80,7 @@ public class CharacterTests
 		var target = new GameObject("target").transform;
 		target.position = new Vector3(0, 0, 50);
 		var follow = new GameObject("cam").AddComponent<AchieveSceneFollow>();
-		var setType = (LuaFunction)Lua("return function(f, t) f:SetTarget(t) return function(n) f:SetSceneType(n) end end", Lua_XS_AchieveSceneFollow.reg).call(follow, target);
+		var setType = (LuaFunction)LuaFn("return function(f, t) f:SetTarget(t) return function(n) f:SetSceneType(n) end end", Lua_XS_AchieveSceneFollow.reg).call(follow, target);
 		Near(new Vector3(0, 6.4063f, 16.6088f), follow.transform.position);
 		// In the victory scene only x follows past z = 56, looking at the last height looked at.
 		target.position = new Vector3(3, 5, 60);
@@ -224,7 +215,7 @@ public class CharacterTests
 		var neck = new GameObject("neck").transform;
 		neck.SetParent(body.transform, false);
 		neck.localPosition = new Vector3(0, 1.5f, 0);
-		var add = Lua(@"return function(c, bone, threshold, maxDiff, maxBend)
+		var add = LuaFn(@"return function(c, bone, threshold, maxDiff, maxBend)
 			local s = XS.BoneLookAtController.BendingSegment()
 			s.boneTransform = bone s.thresholdAngleDifference = threshold s.maxAngleDifference = maxDiff s.maxBendingAngle = maxBend
 			c:AddSegment(s) end", Lua_XS_BoneLookAtController.reg, Lua_XS_BoneLookAtController_BendingSegment.reg);
@@ -269,7 +260,7 @@ public class CharacterTests
 			smr.transform.SetParent(multi.modelTransform, false);
 		}
 		new GameObject("bone").transform.SetParent(multi.modelTransform, false);
-		var done = (LuaFunction)Lua("return function(m) local n = 0 assert(m:TriggerDodge(true, function() n = n + 1 end)) return function() return n end end", Lua_XS_MultiModel.reg).call(multi);
+		var done = (LuaFunction)LuaFn("return function(m) local n = 0 assert(m:TriggerDodge(true, function() n = n + 1 end)) return function() return n end end", Lua_XS_MultiModel.reg).call(multi);
 		// Back: x = -2·sqrt(2t/2) until 1 s, an afterimage a frame while moving, each fading 0.05 a frame.
 		Run(0.5f, 0.05f);
 		Assert.Equal(-1.4142f, multi.modelTransform.localPosition.x, 3);
@@ -316,7 +307,7 @@ public class CharacterTests
 		Assert.Equal(1.5f, loop.PlayStepByStep("attack", "skill"));
 		Run(10);
 		Assert.Equal(new[] { "attack", "skill" }, animator.played.GetRange(5, 2));
-		var names = (LuaFunction)Lua("return function(l) local t = {} l:Resume(function(n) t[#t + 1] = n end) return function() return table.concat(t, ' ') end end", Lua_XS_RandomAnimLoop.reg).call(loop);
+		var names = (LuaFunction)LuaFn("return function(l) local t = {} l:Resume(function(n) t[#t + 1] = n end) return function() return table.concat(t, ' ') end end", Lua_XS_RandomAnimLoop.reg).call(loop);
 		Run(2);
 		Assert.Equal("idle01 idle02", names.call());
 		loop.Stop();
@@ -417,7 +408,7 @@ public class CharacterTests
 	{
 		EngineHost.Reset();
 		var ev = new GameObject("role").AddComponent<RoleActionEvent>();
-		var got = (LuaFunction)Lua("return function(e) local t = {} e:setEventHandler(function(n) t[#t + 1] = n end) return function() return table.concat(t, ' ') end end", Lua_XS_RoleActionEvent.reg).call(ev);
+		var got = (LuaFunction)LuaFn("return function(e) local t = {} e:setEventHandler(function(n) t[#t + 1] = n end) return function() return table.concat(t, ' ') end end", Lua_XS_RoleActionEvent.reg).call(ev);
 		ev.gameObject.SendMessage("onActionEvent", 3);
 		ev.gameObject.SendMessage("onActionEvent", 1);
 		Assert.Equal("3 1", got.call());
@@ -432,7 +423,7 @@ public class CharacterTests
 		rejudge.lstRejudgeItems = new List<BattleEffectRejudge.RejudgeItem> {
 			new BattleEffectRejudge.RejudgeItem { bone = bones[0], isJudgeScale = true, scale = new Vector3(-1, 1, 1), rotation = new Vector3(0, 90, 0) },
 			new BattleEffectRejudge.RejudgeItem { bone = bones[1], isJudgeRotation = true, scale = Vector3.zero, rotation = new Vector3(0, 180, 0) } };
-		Lua("return function(r) r:SetBattleSideB() end", Lua_XS_BattleEffectRejudge.reg).call(rejudge);
+		LuaFn("return function(r) r:SetBattleSideB() end", Lua_XS_BattleEffectRejudge.reg).call(rejudge);
 		Assert.Equal(new Vector3(-1, 1, 1), bones[0].localScale);
 		Assert.Equal(Quaternion.identity, bones[0].localRotation);
 		Assert.Equal(Vector3.one, bones[1].localScale);
@@ -448,7 +439,7 @@ public class CharacterTests
 		role.config = new List<RoleConfigData.OneConfigData> {
 			new RoleConfigData.OneConfigData { actionType = (ActionClipType)1 }, new RoleConfigData.OneConfigData { actionType = (ActionClipType)2 } };
 		role.shotConfig = new List<RoleConfigData.OneShotConfigData> { new RoleConfigData.OneShotConfigData { actionType = (ActionClipType)2, shotPoint = shot } };
-		var find = Lua("return function(r, t) return { config = r:getOneConfigData(t), shot = r:getShotPoint(t) } end", Lua_XS_RoleConfigData.reg);
+		var find = LuaFn("return function(r, t) return { config = r:getOneConfigData(t), shot = r:getShotPoint(t) } end", Lua_XS_RoleConfigData.reg);
 		var found = (LuaTable)find.call(role, 2);
 		Assert.Same(role.config[1], found["config"]);
 		Assert.Same(shot, found["shot"]);

@@ -6,7 +6,7 @@ using RENVEVIK.PostProcessing;
 using UnityEngine;
 using Xunit;
 
-public class PostProcessingTests
+public class PostProcessingTests : LuaTest
 {
 	// The engine sends OnRenderImage to a camera's scripts; the stand-in's camera renders nothing, so the test sends it.
 	static void Message(object target, string name, params object[] args)
@@ -232,33 +232,22 @@ public class PostProcessingTests
 		}
 	}
 
-	static void Bridge(Assembly assembly)
-	{
-		MonoBridgeImplementData.assembly = assembly;
-		MonoBridgeImplementData.implementCreatorTypeName = "PostProcessingTests+Creator";
-		MonoBridgeImplementData.implementCreatorCreateFunctionName = "Create";
-		foreach (var name in new[] { "implementCreatorType", "implementCreatorCreateFunction" })
-			typeof(MonoBridgeImplementData).GetField(name, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
-	}
-
 	[Fact]
 	public void DataHoldersCallTheImplementerCreatorAtTheirMoment()
 	{
 		EngineHost.Reset();
 		Creator.made.Clear();
-		Bridge(typeof(PostProcessingTests).Assembly);
-		try
-		{
-			var go = new GameObject("scene");
-			go.AddComponent<PostProcessingBehaviour>();
-			go.AddComponent<SceneVisibleNode>();
-			var reflection = go.AddComponent<GenerateReflectionTexture>();
-			Assert.Equal(new[] { "RENVEVIK.PostProcessing.PostProcessingBehaviourImplementer", "RENVEVIK.GenerateReflectionTextureImplementer" }, Creator.made);
-			EngineHost.Frame();
-			Assert.Equal("RENVEVIK.SceneVisibleNodeImplementer", Creator.made[2]);
-			Assert.Same(reflection, GenerateReflectionTexture.instance);
-		}
-		finally { Bridge(null); }
+		MonoBridgeImplementData.assembly = typeof(PostProcessingTests).Assembly;
+		MonoBridgeImplementData.implementCreatorTypeName = "PostProcessingTests+Creator";
+		MonoBridgeImplementData.implementCreatorCreateFunctionName = "Create";
+		var go = new GameObject("scene");
+		go.AddComponent<PostProcessingBehaviour>();
+		go.AddComponent<SceneVisibleNode>();
+		var reflection = go.AddComponent<GenerateReflectionTexture>();
+		Assert.Equal(new[] { "RENVEVIK.PostProcessing.PostProcessingBehaviourImplementer", "RENVEVIK.GenerateReflectionTextureImplementer" }, Creator.made);
+		EngineHost.Frame();
+		Assert.Equal("RENVEVIK.SceneVisibleNodeImplementer", Creator.made[2]);
+		Assert.Same(reflection, GenerateReflectionTexture.instance);
 	}
 
 	[Fact]
@@ -278,27 +267,21 @@ public class PostProcessingTests
 	public void ValueChangersSetFromLuaDriveTheProfileAlongTheirCurves()
 	{
 		EngineHost.Reset();
-		var svr = new LuaSvr();
-		LuaObject.init(svr.luaState.L);
-		Lua_XS_PostProcessing_PostProcessingBehaviour.reg(svr.luaState.L);
-		Lua_XS_PostProcessing_PostProcessingBehaviourImplementerHelper.reg(svr.luaState.L);
-		Lua_XS_PostProcessing_CurveValueChangerBase.reg(svr.luaState.L);
-		Lua_XS_PostProcessing_RadialBlurFactorValueChanger.reg(svr.luaState.L);
-		Lua_XS_PostProcessing_BloomIntensityValueChanger.reg(svr.luaState.L);
+		Svr(Lua_XS_PostProcessing_PostProcessingBehaviour.reg, Lua_XS_PostProcessing_PostProcessingBehaviourImplementerHelper.reg,
+			Lua_XS_PostProcessing_CurveValueChangerBase.reg, Lua_XS_PostProcessing_RadialBlurFactorValueChanger.reg,
+			Lua_XS_PostProcessing_BloomIntensityValueChanger.reg);
 		var go = new GameObject("camera");
 		var pp = go.AddComponent<PostProcessingBehaviour>();
 		var blur = go.AddComponent<RadialBlurFactorValueChanger>();
 		var bloom = go.AddComponent<BloomIntensityValueChanger>();
 		var profile = ScriptableObject.CreateInstance<PostProcessingProfile>();
-		var load = (LuaFunction)svr.luaState.getTable("_G")["load"];
-		((LuaFunction)((LuaFunction)load.call(@"return function(pp, blur, bloom, profile)
+		Lua(@"local pp, blur, bloom, profile = ...
 			XS.PostProcessing.PostProcessingBehaviourImplementerHelper.cinematicInstanceProfile = profile
 			pp.profile = profile
 			for _, c in ipairs({blur, bloom}) do c.postProcessing = pp c.timeLength = 2 end
 			blur.playMode = 1
 			bloom.playMode = 2
-			bloom.valueBoost = 4
-		end")).call()).call(pp, blur, bloom, profile);
+			bloom.valueBoost = 4", pp, blur, bloom, profile);
 		Assert.Same(profile, PostProcessingBehaviourImplementerHelper.cinematicInstanceProfile);
 		for (int i = 0; i < 3; i++)
 			EngineHost.Frame(0.5f);

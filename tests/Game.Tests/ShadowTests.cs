@@ -7,21 +7,12 @@ using UnityEngine.Rendering;
 using Xunit;
 
 // Fake shadows, shadow matrices and the scene-look scripts on the engine stand-in; what Lua calls goes through real Lua and the game's wrappers.
-public class ShadowTests
+public class ShadowTests : LuaTest
 {
-	// No Lua state, and the shader loader forgets the Lua table it found.
-	static void NoLua()
-	{
-		LuaSvr.Instance = null;
-		LuaAssetBundleLoader.loaderLuaTable = null;
-		LuaAssetBundleLoader.loaderLuaFunctions = null;
-	}
-
-	// A fresh scene with a main camera and no Lua.
+	// A fresh scene with a main camera.
 	static Camera Scene()
 	{
 		EngineHost.Reset();
-		NoLua();
 		var cam = new GameObject("Main Camera").AddComponent<Camera>();
 		cam.gameObject.tag = "MainCamera";
 		return cam;
@@ -55,19 +46,6 @@ public class ShadowTests
 		var calls = new List<RenderCall>();
 		foreach (var cb in cam.GetCommandBuffers(CameraEvent.BeforeImageEffects)) calls.AddRange(cb.calls);
 		return calls;
-	}
-
-	static void StartLua(params Action<IntPtr>[] binds)
-	{
-		var svr = new LuaSvr();
-		foreach (var reg in binds) reg(svr.luaState.L);
-	}
-
-	// Runs the chunk with args as its "..." and answers its first result.
-	static object Lua(string code, params object[] args)
-	{
-		var load = (LuaFunction)LuaSvr.Instance.luaState.getTable("_G")["load"];
-		return ((LuaFunction)load.call(code)).call(args);
 	}
 
 	[Fact]
@@ -109,7 +87,7 @@ public class ShadowTests
 		var main = Scene();
 		var other = new GameObject("other").AddComponent<Camera>();
 		Role<FakeShadowsBehaviour>(Vector3.zero, null, 1);
-		StartLua(Lua_XS_FakeShadows.reg);
+		Svr(Lua_XS_FakeShadows.reg);
 		Assert.Same(other, Lua("XS.FakeShadows.ChangeCamera(...) return XS.FakeShadows.getCurCamera()", other));
 		Assert.Empty(Draws(main));
 		Assert.Single(Draws(other));
@@ -130,18 +108,14 @@ public class ShadowTests
 	public void ShadowShaderComesFromTheBundleThatLuaNames()
 	{
 		var cam = Scene();
-		StartLua();
+		Svr();
 		var bundled = Shader.Find("bundle/FakeShadowCast");
 		Lua(@"local s = ... pkgLoaderMgr = {
 			isUseSimulate = function(dir) return dir ~= 'ABScene' end,
 			loadSceneAsset = function(ab, asset) if ab == 'shader_xs_fakeshadowcast' and asset == 'FakeShadowCast' then return s end end }", bundled);
-		try
-		{
-			Role<FakeShadowsBehaviour>(Vector3.zero, null, 1);
-			Role<FakeShadowFadeBehaviour>(Vector3.zero, null, 1);
-			Assert.Same(bundled, ((Material)Assert.Single(Draws(cam)).args[1]).shader);
-		}
-		finally { NoLua(); }
+		Role<FakeShadowsBehaviour>(Vector3.zero, null, 1);
+		Role<FakeShadowFadeBehaviour>(Vector3.zero, null, 1);
+		Assert.Same(bundled, ((Material)Assert.Single(Draws(cam)).args[1]).shader);
 	}
 
 	[Fact]
@@ -156,7 +130,7 @@ public class ShadowTests
 		var mgr = eye.AddComponent<CustomShadowMapManager>();
 		var caster = new GameObject("caster");
 		caster.AddComponent<MeshFilter>().sharedMesh = new Mesh { vertices = new[] { new Vector3(-1, -1, -1), Vector3.one } };
-		StartLua(Lua_XS_CustomShadowMapManager.reg);
+		Svr(Lua_XS_CustomShadowMapManager.reg);
 		Lua("local mgr, r = ... mgr:AddShadowObj(r)", mgr, caster.AddComponent<MeshRenderer>());
 		EngineHost.Frame();
 		Vector4 lo = Shader.GetGlobalMatrix("_CustomShadowViewProjectionMatrix") * new Vector4(-1, -1, -1, 1);
@@ -218,7 +192,7 @@ public class ShadowTests
 		h.highPos = new Vector4(0, 3, 0, 1);
 		h.lowVertexYOffset = 0.25f;
 		var mesh = new Mesh { vertices = new[] { new Vector3(-0.5f, 0, 0), new Vector3(0.2f, 3, 1), new Vector3(1.5f, 1, -1) } };
-		StartLua(Lua_XS_MeshVertexesInfoShaderHelper.reg, Lua_XS_ARKit_MeshInfoHelper.reg);
+		Svr(Lua_XS_MeshVertexesInfoShaderHelper.reg, Lua_XS_ARKit_MeshInfoHelper.reg);
 		var width = Lua("local h, mesh = ... local W = XS.ARKit.MeshInfoHelper h.height = W.GetMeshYWidth(mesh) h:SetValueToShader() return W.GetMeshXWidth(mesh)", h, mesh);
 		Assert.Equal(2.0, (double)width, 4);
 		Assert.Equal((3f, 0.25f), (r.sharedMaterial.GetFloat("_MeshHeight"), r.sharedMaterial.GetFloat("_LowVertexYOffset")));
@@ -238,7 +212,7 @@ public class ShadowTests
 		g.downVertex = new Vector3(0, 0, -8);
 		g.topVertex = new Vector3(0, 0, 8);
 		var player = new GameObject("player");
-		StartLua(Lua_XS_GrassGroup.reg);
+		Svr(Lua_XS_GrassGroup.reg);
 		Lua("local g, p = ... XS.GrassGroup.ClearAllInteractObjects() g:InitTrackTexture() XS.GrassGroup.AddInteractObject(p)", g, player);
 		grass.SendMessage("OnBecameVisible");
 		EngineHost.Frame();
@@ -275,7 +249,7 @@ public class ShadowTests
 	{
 		EngineHost.Reset();
 		GameObject a = Baked("a", 2, 1), b = Baked("b", 3, 2);
-		StartLua(Lua_XS_LightmapLoad.reg);
+		Svr(Lua_XS_LightmapLoad.reg);
 		Lua("RENVEVIK.LightmapLoad.LoadLightmap(...)", new List<LightmapSave> { a.GetComponent<LightmapSave>(), b.GetComponent<LightmapSave>() });
 		var maps = LightmapSettings.lightmaps;
 		Assert.Equal(5, maps.Length);

@@ -8,28 +8,14 @@ using Xunit;
 
 namespace Game.Tests
 {
-	public class SlateTests
+	public class SlateTests : LuaTest
 	{
 		// A fresh scene and Lua state with the cutscene bindings, then the test's own Lua.
 		static void StartLua(string code)
 		{
 			EngineHost.Reset();
-			var svr = new LuaSvr();
-			Lua_Slate_CinematicLuaHelper.reg(svr.luaState.L);
-			Lua_Slate_CutsceneEventType.reg(svr.luaState.L);
-			CinematicLuaHelper.pkgCinematicMgrLuaTable = null;
+			Svr(Lua_Slate_CinematicLuaHelper.reg, Lua_Slate_CutsceneEventType.reg);
 			Lua(code);
-		}
-
-		static object Lua(string code)
-		{
-			var load = (LuaFunction)Global("load");
-			return ((LuaFunction)load.call(code)).call();
-		}
-
-		static object Global(string name)
-		{
-			return LuaSvr.Instance.luaState.getTable("_G")[name];
 		}
 
 		static T Group<T>(Cutscene cutscene, GameObject actor) where T : ActorGroup
@@ -87,11 +73,11 @@ namespace Game.Tests
 			var second = new GameObject("second").AddComponent<Cutscene>();
 			first.length = second.length = 0.1f;
 			first.Play(null);
-			Assert.Null(Global("stops"));
+			Assert.Null(G("stops"));
 			EngineHost.Frame(0.2f);
 			second.Play(null);
 			EngineHost.Frame(0.2f);
-			Assert.Same(first, Global("started"));
+			Assert.Same(first, G("started"));
 			Assert.Equal("1,1", Lua("return starts .. ',' .. stops"));
 		}
 
@@ -234,7 +220,7 @@ namespace Game.Tests
 			Lua_XS_Extension_TweenPosition.reg(LuaSvr.Instance.luaState.L);
 			var player = new GameObject("player");
 			player.transform.position = new Vector3(5, 0, 0);
-			((LuaFunction)Lua("return function(m, p) mover, player = m, p end")).call(player.AddComponent<RENVEVIK.Extension.TweenPosition>(), player);
+			Lua("mover, player = ...", player.AddComponent<RENVEVIK.Extension.TweenPosition>(), player);
 			var cutscene = new GameObject("cutscene").AddComponent<Cutscene>();
 			var clip = Group<ActorGroup>(cutscene, player).AddAction<SetLocalPlayerPosition>(0.5f);
 			clip.targetPos = new Vector3(1, 2, 3);
@@ -368,13 +354,13 @@ namespace Game.Tests
 			var cutscene = new GameObject("cutscene").AddComponent<Cutscene>();
 			Group<ActorGroup>(cutscene, null).AddAction<SetUIVignetteMask>(0.5f).length = 1;
 			cutscene.Sample(1);
-			Assert.Equal(true, Global("visible"));
+			Assert.Equal(true, G("visible"));
 			cutscene.Sample(2);
-			Assert.Equal(false, Global("visible"));
+			Assert.Equal(false, G("visible"));
 			cutscene.Sample(1);
-			Assert.Equal(true, Global("visible"));
+			Assert.Equal(true, G("visible"));
 			cutscene.Sample(0);
-			Assert.Equal(false, Global("visible"));
+			Assert.Equal(false, G("visible"));
 		}
 
 		[Fact]

@@ -9,7 +9,7 @@ using UnityEngine.UI;
 using Xunit;
 
 // The start as the engine runs it: the start scene with Init, then frames.
-public class StartTests : IDisposable
+public class StartTests : LuaTest
 {
 	readonly string assets = EngineHost.AssetsPath;
 	readonly string persistent = Application.persistentDataPath;
@@ -17,20 +17,22 @@ public class StartTests : IDisposable
 	public StartTests()
 	{
 		EngineHost.Reset();
-		AppStartupCheck.e_originalRevision = 0;
-		LuaSvr.Instance = null;
 		Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "start-tests-" + Guid.NewGuid().ToString("N"));
-		// Bind2Lua binds once a process, as the game has one VM; each start here is a new game.
-		foreach (var flag in new[] { "_isBindPatch", "_isBindGame" })
-			typeof(Bind2Lua).GetField(flag, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
 	}
 
-	public void Dispose()
+	// Bind2Lua binds once a process, as the game has one VM; each start here is a new game.
+	static void BindFlag(string flag, bool value)
 	{
-		EngineHost.AssetsPath = assets;
+		typeof(Bind2Lua).GetField(flag, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, value);
+	}
+
+	public override void Dispose()
+	{
+		base.Dispose();
 		Application.persistentDataPath = persistent;
-		// Init's handler calls into its own VM; later tests have VMs of their own.
-		LuaState.errorDelegate = null;
+		AppStartupCheck.e_originalRevision = 0;
+		BindFlag("_isBindPatch", false);
+		BindFlag("_isBindGame", false);
 		EngineHost.Reset();
 	}
 
@@ -44,16 +46,6 @@ public class StartTests : IDisposable
 		init.btnGo = btn;
 		if (publicKey != null) init.publicKeyTextAsset = new TextAsset(publicKey);
 		return init;
-	}
-
-	static object G(string name)
-	{
-		return LuaSvr.Instance.luaState.getTable("_G")[name];
-	}
-
-	static object Lua(string code)
-	{
-		return ((LuaFunction)((LuaFunction)G("load")).call(code)).call();
 	}
 
 	[Fact]
@@ -178,10 +170,16 @@ public class StartTests : IDisposable
 	{
 		Scene();
 		EngineHost.Frame();
-		Lua("XS.ExportUtils.BindAtGame() XS.SmoothFollow.marked = true");
-		Assert.Equal(true, Lua("return XS.SmoothFollow.marked and UnityEngine.Camera ~= nil and XS.Extension.TweenAlpha ~= nil"));
 		Lua("XS.ExportUtils.BindAtGame()");
-		Assert.Equal(true, Lua("return XS.SmoothFollow.marked"));
+		Assert.Equal(true, Lua("return XS.SmoothFollow ~= nil and UnityEngine.Camera ~= nil and XS.Extension.TweenAlpha ~= nil"));
+		// Once a process: a later VM gets nothing from it.
+		Svr(Lua_XS_ExportUtils.reg);
+		Lua("XS.ExportUtils.BindAtGame()");
+		Assert.Equal(true, Lua("return XS.SmoothFollow == nil"));
+		// It leaves out what BindAtPatch binds.
+		BindFlag("_isBindGame", false);
+		Lua("XS.ExportUtils.BindAtGame()");
+		Assert.Equal(true, Lua("return XS.SmoothFollow ~= nil and XS.AssetLoader == nil"));
 	}
 
 	[Fact]

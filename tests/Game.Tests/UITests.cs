@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using RENVEVIK;
 using RENVEVIK.Extension;
@@ -14,7 +13,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-	public class UITests
+	public class UITests : LuaTest
 	{
 		static GameObject UI(string name, Transform parent, float w = 100f, float h = 100f)
 		{
@@ -38,25 +37,14 @@ namespace Game.Tests
 		public void LongPressCallsTheLuaHandlerWithItsCodes()
 		{
 			EngineHost.Reset();
-			string assets = EngineHost.AssetsPath, dir = Directory.CreateTempSubdirectory().FullName;
-			Directory.CreateDirectory(Path.Combine(dir, "Resources"));
-			File.WriteAllText(Path.Combine(dir, "Resources", "presstest.lua"), @"
-local got = {}
-return function(press, fabao)
-	press:setPressFunc(function(code, index) got[#got + 1] = code .. ':' .. index end, 7)
-	fabao:setPressFunc(function(code, id) got[#got + 1] = code .. ':' .. id end, 9)
-	return function() return table.concat(got, ' ') end
-end");
-			var svr = new LuaSvr();
-			Lua_XS_BattleUIPressBtn.reg(svr.luaState.L);
-			Lua_XS_FabaoBtnShow.reg(svr.luaState.L);
-			EngineHost.AssetsPath = dir;
-			var setup = (LuaFunction)svr.xsStart("presstest");
-			EngineHost.AssetsPath = assets;
-			Directory.Delete(dir, true);
+			Svr(Lua_XS_BattleUIPressBtn.reg, Lua_XS_FabaoBtnShow.reg);
 			var press = new GameObject("press").AddComponent<BattleUIPressBtn>();
 			var fabao = new GameObject("fabao").AddComponent<FabaoBtnShow>();
-			var got = (LuaFunction)setup.call(press, fabao);
+			var got = (LuaFunction)Lua(@"local press, fabao = ...
+				local got = {}
+				press:setPressFunc(function(code, index) got[#got + 1] = code .. ':' .. index end, 7)
+				fabao:setPressFunc(function(code, id) got[#got + 1] = code .. ':' .. id end, 9)
+				return function() return table.concat(got, ' ') end", press, fabao);
 
 			Send(press.gameObject, ExecuteEvents.pointerDownHandler);
 			Send(fabao.gameObject, ExecuteEvents.pointerDownHandler);

@@ -455,7 +455,7 @@ namespace RENVEVIK.WeatherSystem
 		
 		private void CreateDisturbMaterial()
 		{
-            m_matDisturbStep = (Material)Instantiate(Resources.Load("Materials/DisturbStep", typeof(Material)));
+			m_matDisturbStep = (Material)Instantiate(Resources.Load("Materials/DisturbStep", typeof(Material)));
         }
 		
 		
@@ -504,7 +504,7 @@ namespace RENVEVIK.WeatherSystem
 		
 		private void CreateRipplesHeightMaterial()
 		{
-            m_matRipplesHeight = (Material)Instantiate(Resources.Load("Materials/RipplesHeight", typeof(Material)));
+			m_matRipplesHeight = (Material)Instantiate(Resources.Load("Materials/RipplesHeight", typeof(Material)));
         }
 		
 		
@@ -520,7 +520,7 @@ namespace RENVEVIK.WeatherSystem
 		
 		private void CreateRipplesNormalMapMaterial()
 		{
-            m_matRipplesNormalMap = (Material)Instantiate(Resources.Load("Materials/RipplesNormalMap", typeof(Material)));
+			m_matRipplesNormalMap = (Material)Instantiate(Resources.Load("Materials/RipplesNormalMap", typeof(Material)));
 		}
 		
 		

@@ -73,8 +73,8 @@ namespace Slate.ActionClips {
             if ( temporary ) {
                 foreach (ParticleSystem _particle in particles)
                 {
-                    // Exit inverts currentState: if the systems ended up playing, they are
-                    // stopped.
+                    // Exit inverts each system's current state: a system that ended up playing
+                    // is stopped.
                     if (currentStates[_particle])
                     {
                         _particle.Stop();

@@ -63,13 +63,17 @@ namespace UnityEngine
 			return i;
 		}
 
-		// Replaces the key at index; answers where it now sits.
+		// Replaces the key at index; where another key already sits at key.time, the new key takes
+		// the old key's time. Answers where it now sits.
 		public int MoveKey(int index, Keyframe key)
 		{
-			Keyframe old = m_Keys[index];
+			float oldTime = m_Keys[index].time;
 			m_Keys.RemoveAt(index);
 			int i = AddKey(key);
-			return i >= 0 ? i : AddKey(old);
+			if (i >= 0)
+				return i;
+			key.time = oldTime;
+			return AddKey(key);
 		}
 
 		public float Evaluate(float time)

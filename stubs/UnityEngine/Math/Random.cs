@@ -1,11 +1,9 @@
-// Stand-in of the Unity engine for this project: Random, drawn from a seedable System.Random.
+// Stand-in of the Unity engine for this project: Random, drawn from a System.Random.
 namespace UnityEngine
 {
 	public static class Random
 	{
-		static System.Random s_Rng = new System.Random();
-
-		public static void InitState(int seed) { s_Rng = new System.Random(seed); }
+		static readonly System.Random s_Rng = new System.Random();
 
 		// In [0, 1], both ends included.
 		public static float value { get { return s_Rng.Next(0x1000001) / (float)0x1000000; } }

@@ -31,13 +31,6 @@ namespace UnityEngine
 			return b;
 		}
 
-		public static AssetBundleCreateRequest LoadFromFileAsync(string path)
-		{
-			var r = new AssetBundleCreateRequest();
-			r.onDone = () => r.assetBundle = LoadFromFile(path);
-			return r;
-		}
-
 		public Object LoadAsset(string name) { return LoadAsset(name, typeof(Object)); }
 		public T LoadAsset<T>(string name) where T : Object { return (T)LoadAsset(name, typeof(T)); }
 		public Object LoadAsset(string name, Type type)
@@ -52,9 +45,6 @@ namespace UnityEngine
 			return r;
 		}
 
-		public Object[] LoadAllAssets() { return assets.ToArray(); }
-		public string[] GetAllAssetNames() { return assets.ConvertAll(a => a.name.ToLowerInvariant()).ToArray(); }
-
 		// With unloadAllLoadedObjects the objects taken from the bundle are destroyed too.
 		public void Unload(bool unloadAllLoadedObjects)
 		{
@@ -63,10 +53,7 @@ namespace UnityEngine
 		}
 	}
 
-	public class AssetBundleCreateRequest : AsyncOperation
-	{
-		public AssetBundle assetBundle { get; internal set; }
-	}
+	public class AssetBundleCreateRequest : AsyncOperation { }
 
 	public class AssetBundleRequest : AsyncOperation
 	{

@@ -58,7 +58,6 @@ namespace UnityEngine
 	{
 		internal readonly PropertySheet props = new PropertySheet();
 
-		public bool isEmpty { get { return props.values.Count == 0; } }
 		public void Clear() { props.values.Clear(); }
 
 		public void SetFloat(string name, float value) { SetFloat(Shader.PropertyToID(name), value); }

@@ -12,8 +12,9 @@ namespace UnityEngine
 		Matrix4x4[] binds = new Matrix4x4[0];
 		List<int[]> subMeshes = new List<int[]> { new int[0] };
 
-		// The arrays are copied in and out, as the engine does.
-		public Vector3[] vertices { get { return (Vector3[])verts.Clone(); } set { verts = (Vector3[])value.Clone(); RecalculateBounds(); } }
+		// The arrays are copied in and out, as the engine does. The bounds follow the first vertices
+		// given and each setting of the triangles.
+		public Vector3[] vertices { get { return (Vector3[])verts.Clone(); } set { bool first = verts.Length == 0; verts = (Vector3[])value.Clone(); if (first) RecalculateBounds(); } }
 		public Vector3[] normals { get { return (Vector3[])norms.Clone(); } set { norms = (Vector3[])value.Clone(); } }
 		public Vector4[] tangents { get { return (Vector4[])tans.Clone(); } set { tans = (Vector4[])value.Clone(); } }
 		public Vector2[] uv { get { return (Vector2[])uvs.Clone(); } set { uvs = (Vector2[])value.Clone(); } }
@@ -31,9 +32,8 @@ namespace UnityEngine
 		public int[] triangles
 		{
 			get { var all = new List<int>(); foreach (var s in subMeshes) all.AddRange(s); return all.ToArray(); }
-			set { subMeshes = new List<int[]> { (int[])value.Clone() }; }
+			set { subMeshes = new List<int[]> { (int[])value.Clone() }; RecalculateBounds(); }
 		}
-		public int[] GetTriangles(int submesh) { return (int[])subMeshes[submesh].Clone(); }
 
 		public void SetVertices(List<Vector3> inVertices) { vertices = inVertices.ToArray(); }
 		public void SetNormals(List<Vector3> inNormals) { norms = inNormals.ToArray(); }
@@ -43,6 +43,7 @@ namespace UnityEngine
 		{
 			if (submesh < 0 || submesh >= subMeshes.Count) { Debug.LogError("Failed setting triangles. Submesh index is out of bounds."); return; }
 			subMeshes[submesh] = (int[])inTriangles.Clone();
+			RecalculateBounds();
 		}
 
 		public void RecalculateBounds()

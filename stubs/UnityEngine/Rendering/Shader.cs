@@ -60,7 +60,6 @@ namespace UnityEngine
 		public static Color GetGlobalColor(string name) { return PropertySheet.Col(GetGlobalVector(name)); }
 		public static Matrix4x4 GetGlobalMatrix(string name) { return globals.Get<Matrix4x4>(PropertyToID(name)); }
 		public static Matrix4x4[] GetGlobalMatrixArray(string name) { return globals.Get<Matrix4x4[]>(PropertyToID(name)); }
-		public static Texture GetGlobalTexture(string name) { return globals.Get<Texture>(PropertyToID(name)); }
 
 		public static void EnableKeyword(string keyword) { keywords.Add(keyword); }
 		public static void DisableKeyword(string keyword) { keywords.Remove(keyword); }

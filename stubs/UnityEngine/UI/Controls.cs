@@ -34,14 +34,6 @@ namespace UnityEngine.UI
 		// A set text goes through onValidateInput a character at a time too.
 		public string text { get { return txt; } set { txt = ""; foreach (char c in value ?? "") Append(c); } }
 
-		// Stand-in only: types the characters at the end of the text as the keyboard does, control characters
-		// other than tab and line ends left out.
-		public void TypeText(string input)
-		{
-			foreach (char c in input)
-				if (c >= ' ' || c == '\t' || c == '\r' || c == '\n') Append(c);
-		}
-
 		// A character that onValidateInput turns into '\0' is dropped.
 		void Append(char c)
 		{
