@@ -89,7 +89,7 @@ public class BridgeTests : LuaTest
 	public void LuaTableGetsEveryEngineMessageWithItselfAndTheComponent()
 	{
 		Svr(Lua_XS_LuaMonoBehaviour.reg);
-		var go = new GameObject("npc");
+		var go = new GameObject("npc", typeof(Camera));
 		var names = "Awake OnEnable Start OnDisable OnPreRender OnGUI Update LateUpdate FixedUpdate OnDestroy OnClick OnTriggerEnter OnTriggerExit OnTriggerStay OnApplicationPause OnApplicationQuit OnValidate OnDrawGizmos OnMessageReceived OnTriggerEnter2D OnTriggerExit2D OnTriggerStay2D";
 		Lua(@"local go, names = ...
 			seen, Npc = {}, {}
@@ -99,7 +99,7 @@ public class BridgeTests : LuaTest
 		go.SetActive(false);
 		go.SetActive(true);
 		EngineHost.Pause(true);
-		foreach (var m in "OnPreRender OnClick OnTriggerEnter OnTriggerExit OnTriggerStay OnValidate OnDrawGizmos OnMessageReceived OnTriggerEnter2D OnTriggerExit2D OnTriggerStay2D".Split(' '))
+		foreach (var m in "OnClick OnTriggerEnter OnTriggerExit OnTriggerStay OnValidate OnDrawGizmos OnMessageReceived OnTriggerEnter2D OnTriggerExit2D OnTriggerStay2D".Split(' '))
 			go.SendMessage(m);
 		Application.Quit();
 		EngineHost.Frame();

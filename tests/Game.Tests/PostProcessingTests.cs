@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Reflection;
 using SLua;
 using RENVEVIK;
 using RENVEVIK.PostProcessing;
@@ -8,12 +7,6 @@ using Xunit;
 
 public class PostProcessingTests : LuaTest
 {
-	// The engine sends OnRenderImage to a camera's scripts; the stand-in's camera renders nothing, so the test sends it.
-	static void Message(object target, string name, params object[] args)
-	{
-		target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(target, args);
-	}
-
 	static void Near(Vector3 expected, Vector3 actual)
 	{
 		Assert.True((expected - actual).magnitude < 1e-4f, expected + " != " + actual);
@@ -107,10 +100,8 @@ public class PostProcessingTests : LuaTest
 		smr.sharedMesh = new Mesh { bindposes = new[] { Matrix4x4.identity } };
 		blur.AddRender(smr, 2f);
 		EngineHost.Frame();
-		cam.gameObject.SendMessage("OnPreRender");
 		root.position = Vector3.right;
 		EngineHost.Frame();
-		cam.gameObject.SendMessage("OnPreRender");
 		EngineHost.Frame();
 		Assert.Equal(2f, Shader.GetGlobalFloat("_MB_MOTION_SCALE"));
 		Assert.Equal(1f, Shader.GetGlobalFloat("_MB_MESH_COUNT"));
@@ -122,8 +113,9 @@ public class PostProcessingTests : LuaTest
 		Near((Vector3)expected / expected.w, (Vector3)was / was.w);
 		var draw = Graphics.calls.FindLast(c => c.name == "DrawMeshNow");
 		Assert.Same(smr.sharedMesh, draw.args[0]);
-		Message(blur, "OnRenderImage", null, null);
-		Assert.Equal("Hidden/RENVEVIK/MotionBlur", ((Material)Graphics.calls[Graphics.calls.Count - 1].args[2]).shader.name);
+		var blit = Graphics.calls.FindLast(c => c.name == "Blit");
+		Assert.Equal((Screen.width, Screen.height), (((RenderTexture)blit.args[0]).width, ((RenderTexture)blit.args[0]).height));
+		Assert.Equal("Hidden/RENVEVIK/MotionBlur", ((Material)blit.args[2]).shader.name);
 	}
 
 	[Fact]
@@ -155,11 +147,12 @@ public class PostProcessingTests : LuaTest
 	{
 		EngineHost.Reset();
 		var effect = new GameObject("cam", typeof(Camera)).AddComponent<PostEffect>();
-		var src = new RenderTexture(4, 4, 0);
-		Message(effect, "OnRenderImage", src, null);
+		effect.GetComponent<Camera>().targetTexture = new RenderTexture(4, 4, 0);
+		EngineHost.Frame();
 		Assert.Equal(2, Graphics.calls[0].args.Length);
+		Assert.Same(effect.GetComponent<Camera>().targetTexture, Graphics.calls[0].args[1]);
 		effect.shader = Shader.Find("RadialBlur");
-		Message(effect, "OnRenderImage", src, null);
+		EngineHost.Frame();
 		var mat = (Material)Graphics.calls[1].args[2];
 		Assert.Equal(0.08f, mat.GetFloat("_BlurFactor"));
 		Assert.Equal(new Vector4(0.5f, 0.5f, 0f, 0f), mat.GetVector("_BlurCenter"));

@@ -212,9 +212,11 @@ public class ShadowTests : LuaTest
 		g.downVertex = new Vector3(0, 0, -8);
 		g.topVertex = new Vector3(0, 0, 8);
 		var player = new GameObject("player");
+		var cam = new GameObject("camera", typeof(Camera)) { tag = "MainCamera" };
+		cam.transform.position = new Vector3(0, 5, -10);
 		Svr(Lua_XS_GrassGroup.reg);
 		Lua("local g, p = ... XS.GrassGroup.ClearAllInteractObjects() g:InitTrackTexture() XS.GrassGroup.AddInteractObject(p)", g, player);
-		grass.SendMessage("OnBecameVisible");
+		EngineHost.Frame();
 		EngineHost.Frame();
 		player.transform.position = new Vector3(0.5f, 0, 0);
 		EngineHost.Frame();
@@ -226,6 +228,13 @@ public class ShadowTests : LuaTest
 		// Every texel within reach leans the way the player went.
 		Assert.Equal((1f, 1f), (centre.r, side.r));
 		player.transform.position = new Vector3(100, 0, 0);
+		EngineHost.Frame();
+		Assert.All(track.GetPixels(), c => Assert.Equal(0f, c.a));
+		// Bent again, then out of the camera's view: wiped though the player stays on it.
+		player.transform.position = Vector3.zero;
+		EngineHost.Frame();
+		Assert.Contains(track.GetPixels(), c => c.a > 0f);
+		cam.transform.rotation = Quaternion.Euler(0, 180, 0);
 		EngineHost.Frame();
 		Assert.All(track.GetPixels(), c => Assert.Equal(0f, c.a));
 	}

@@ -181,7 +181,7 @@ public class WeatherTests
 		for (int pass = 0; pass < 2; pass++)
 		{
 			Graphics.calls.Clear();
-			water.SendMessage("OnWillRenderObject");
+			EngineHost.Frame();
 			var mirror = GameObject.Find("Reflect Scene Camera").GetComponent<Camera>();
 			// The mirror about y 2 takes y 3 to y 1.
 			Near(cam.worldToCameraMatrix.MultiplyPoint(new Vector3(1f, 1f, 4f)), mirror.worldToCameraMatrix.MultiplyPoint(new Vector3(1f, 3f, 4f)));
@@ -201,6 +201,11 @@ public class WeatherTests
 			Assert.Null(GameObject.Find("Reflect Scene Camera"));
 			reflect.enabled = true;
 		}
+		// Out of the camera's view the water gets no render message.
+		cam.transform.rotation = Quaternion.Euler(0f, 180f, 0f);
+		Graphics.calls.Clear();
+		EngineHost.Frame();
+		Assert.Empty(Calls("Camera.Render"));
 	}
 
 	[Fact]

@@ -39,7 +39,7 @@ namespace UnityEngine
 			OnReset?.Invoke();
 		}
 
-		// One frame: Start of new scripts, FixedUpdate steps, Update, Invoke timers, coroutines, LateUpdate, OnGUI, then the Destroy calls of the frame.
+		// One frame: Start of new scripts, FixedUpdate steps, Update, Invoke timers, coroutines, LateUpdate, the cameras' render messages, OnGUI, then the Destroy calls of the frame.
 		public static void Frame(float deltaTime = 1f / 30f)
 		{
 			Time.Advance(deltaTime);
@@ -57,6 +57,7 @@ namespace UnityEngine
 			RunInvokes();
 			Coroutine.Resume();
 			Broadcast("LateUpdate");
+			Camera.RenderAll();
 			Broadcast("OnGUI");
 			foreach (var o in destroys.ToArray()) DestroyNow(o);
 			destroys.Clear();
@@ -181,32 +182,32 @@ namespace UnityEngine
 	// The engine's messages, called by reflection: the most derived method of that name, public or not.
 	static class Messages
 	{
-		static readonly Dictionary<(Type, string, bool), MethodInfo> cache = new Dictionary<(Type, string, bool), MethodInfo>();
+		static readonly Dictionary<(Type, string, int), MethodInfo> cache = new Dictionary<(Type, string, int), MethodInfo>();
 
-		static MethodInfo Find(Type type, string name, bool oneArg)
+		static MethodInfo Find(Type type, string name, int args)
 		{
-			var key = (type, name, oneArg);
+			var key = (type, name, args);
 			if (cache.TryGetValue(key, out var found)) return found;
 			for (var t = type; found == null && t != typeof(MonoBehaviour); t = t.BaseType)
 				foreach (var m in t.GetMethods(BindingFlags.DeclaredOnly | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance))
 				{
 					int n = m.GetParameters().Length;
-					if (m.Name == name && (n == 0 || oneArg && n == 1)) { found = m; break; }
+					if (m.Name == name && (n == 0 || n == args)) { found = m; break; }
 				}
 			return cache[key] = found;
 		}
 
 		internal static bool Call(Behaviour b, string name)
 		{
-			var m = b is MonoBehaviour ? Find(b.GetType(), name, false) : null;
+			var m = b is MonoBehaviour ? Find(b.GetType(), name, 0) : null;
 			if (m != null) Invoke(m, b, null);
 			return m != null;
 		}
 
-		internal static bool Send(Component c, string name, object value)
+		internal static bool Send(Component c, string name, params object[] values)
 		{
-			var m = c is MonoBehaviour ? Find(c.GetType(), name, true) : null;
-			if (m != null) Invoke(m, c, m.GetParameters().Length == 0 ? null : new[] { value });
+			var m = c is MonoBehaviour ? Find(c.GetType(), name, values.Length) : null;
+			if (m != null) Invoke(m, c, m.GetParameters().Length == 0 ? null : values);
 			return m != null;
 		}
 

@@ -1,5 +1,7 @@
 // Stand-in of the Unity engine for this project: cameras with their settings, matrices, conversions and command buffers; Render only records.
+// Each frame the enabled cameras send the engine's render messages to the game's scripts; nothing is drawn.
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine.Rendering;
 
 namespace UnityEngine
@@ -135,5 +137,46 @@ namespace UnityEngine
 
 		// Nothing is drawn: the call is recorded with the target and the culling state of the moment.
 		public void Render() { Graphics.Record("Camera.Render", this, targetTexture, GL.invertCulling); }
+
+		// The renderers that were in some camera's view last frame.
+		static readonly HashSet<Renderer> seen = new HashSet<Renderer>();
+		static Camera() { EngineHost.OnReset += () => seen.Clear(); }
+
+		// The frame's rendering by depth order: OnPreRender to the camera's scripts, OnBecameVisible and OnWillRenderObject to
+		// the renderers in its view, OnRenderImage to its image effects; then OnBecameInvisible to those that left every view.
+		internal static void RenderAll()
+		{
+			var cameras = new List<Camera>();
+			var renderers = new List<Renderer>();
+			foreach (var go in EngineHost.AllGameObjects(false))
+				foreach (var c in go.comps)
+					if (c is Camera cam && cam.enabled) cameras.Add(cam);
+					else if (c is Renderer r && r.enabled) renderers.Add(r);
+			var visible = new HashSet<Renderer>();
+			foreach (var cam in cameras.OrderBy(c => c.depth))
+			{
+				if (!cam.isActiveAndEnabled) continue;
+				Send(cam.gameObject, "OnPreRender");
+				var planes = GeometryUtility.CalculateFrustumPlanes(cam);
+				foreach (var r in renderers)
+				{
+					if (r.destroyed || (cam.cullingMask & 1 << r.gameObject.layer) == 0 || !GeometryUtility.TestPlanesAABB(planes, r.bounds)) continue;
+					if (visible.Add(r) && seen.Add(r)) Send(r.gameObject, "OnBecameVisible");
+					Send(r.gameObject, "OnWillRenderObject");
+				}
+				if (!cam.isActiveAndEnabled) continue;
+				var source = RenderTexture.GetTemporary((int)cam.pixelWidth, (int)cam.pixelHeight, 24, RenderTextureFormat.Default);
+				Send(cam.gameObject, "OnRenderImage", source, cam.targetTexture);
+				RenderTexture.ReleaseTemporary(source);
+			}
+			foreach (var r in seen.ToArray())
+				if (!visible.Contains(r) && seen.Remove(r) && !r.destroyed) Send(r.gameObject, "OnBecameInvisible");
+		}
+
+		static void Send(GameObject go, string message, params object[] args)
+		{
+			foreach (var c in go.comps.ToArray())
+				if (c is MonoBehaviour b && b.awoken && !b.destroyed && b.isActiveAndEnabled) Messages.Send(b, message, args);
+		}
 	}
 }
