@@ -97,7 +97,6 @@ namespace SLua
 public class Lua_System_Collections_Generic_Dictionary_2_int_string{public static void reg(IntPtr l)=>LuaBind.reg(l,"System.Collections.Generic.Dictionary_2_int_string",typeof(System.Collections.Generic.Dictionary<int,string>));}
 public class Lua_System_Collections_Generic_List_1_int{public static void reg(IntPtr l)=>LuaBind.reg(l,"System.Collections.Generic.List_1_int",typeof(System.Collections.Generic.List<int>));}
 public class Lua_System_GC{public static void reg(IntPtr l)=>LuaBind.reg(l,"System.GC",typeof(System.GC));}
-public class Lua_System_Net_WebRequest:LuaBind<System.Net.WebRequest>{}
 public class Lua_System_String:LuaBind<System.String>{}
 public class Lua_System_Text_RegularExpressions_Regex:LuaBind<System.Text.RegularExpressions.Regex>{}
 public class Lua_UnityEngine_AdditionalCanvasShaderChannels{public static void reg(IntPtr l)=>LuaBind.reg(l,"UnityEngine.AdditionalCanvasShaderChannels");}

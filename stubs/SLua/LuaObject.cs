@@ -1,5 +1,6 @@
 // Stand-in of SLua (the Lua binding library) for this project: type registration and value conversion for the wrappers.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.InteropServices;
@@ -13,13 +14,14 @@ namespace SLua
 		// The Lua side of the binding. A C# call answers true and its results, or false and a message, which becomes a
 		// Lua error. Objects are userdata; their members resolve through the type's metatable and then its parents.
 		const string runtime = @"
-local gc = ...
-local S, ids, vals, n, mts = {}, {}, {}, 0, {[0] = {__gc = gc}}
+local gc, read = ...
+local S, ids, vals, n, mts = {}, {}, {}, 0, {}
 S.vals, S.mts, S.cache = vals, mts, setmetatable({}, {__mode = 'v'})
 function S.ref(v) local i = ids[v] if not i then n = n + 1 i = n ids[v] = i vals[i] = v end return i end
 function S.tb(m) return debug.traceback(tostring(m), 2) end
 local function check(ok, ...) if ok then return ... end error((...), 2) end
 local function wrap(f) return f and function(...) return check(f(...)) end end
+mts[0] = {__gc = gc, __index = wrap(read)}
 function S.path(name)
 	local t = _G
 	for k in name:gmatch('[^.]+') do
@@ -73,7 +75,8 @@ return S";
 			byte[] code = Encoding.UTF8.GetBytes(runtime);
 			LuaDLL.luaL_loadbufferx(l, code, (UIntPtr)code.Length, "=slua", null);
 			pushFunction(l, gc);
-			LuaDLL.lua_call(l, 1, 1);
+			pushFunction(l, read);
+			LuaDLL.lua_call(l, 2, 1);
 			LuaDLL.lua_setfield(l, LuaDLL.LUA_REGISTRYINDEX, "slua");
 		}
 
@@ -130,6 +133,31 @@ return S";
 			st.objs.Remove(id);
 			if (o != null && st.objIds.TryGetValue(o, out k) && k == id) st.objIds.Remove(o);
 			return 0;
+		}
+
+		// A value of a type without a wrapper: Lua reads its public fields and properties, and a list's entries by index.
+		[MonoPInvokeCallback(typeof(LuaCSFunction))]
+		static int read(IntPtr l)
+		{
+			try
+			{
+				object o = checkObj(l, 1), v = null;
+				if (o is IList list && LuaDLL.lua_type(l, 2) == LuaDLL.LUA_TNUMBER) v = list[(int)(double)toObject(l, 2)];
+				else if (LuaDLL.lua_type(l, 2) == LuaDLL.LUA_TSTRING)
+				{
+					string k = LuaDLL.lua_tostring(l, 2);
+					PropertyInfo p = o.GetType().GetProperty(k, BindingFlags.Public | BindingFlags.Instance);
+					FieldInfo f = o.GetType().GetField(k, BindingFlags.Public | BindingFlags.Instance);
+					v = p != null ? p.GetValue(o) : f != null ? f.GetValue(o) : null;
+				}
+				pushValue(l, true);
+				pushValue(l, v);
+				return 2;
+			}
+			catch (Exception e)
+			{
+				return error(l, e);
+			}
 		}
 
 		// Registration: getTypeTable pushes a table that collects the members; createTypeMetatable pops it.

@@ -1,5 +1,6 @@
 // Stand-in of SLua (the Lua binding library) for this project: the Lua state, its server and the Lua values held from C#.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -18,9 +19,15 @@ namespace SLua
 			Instance = this;
 		}
 
-		// The caller binds its lists itself before init, so nothing is left to spread over frames: complete runs at once.
+		// The caller binds its lists itself before init; complete runs once binding is done, in the next engine frame.
 		public void init(Action<int> tick, Action complete, LuaSvrFlag flag)
 		{
+			new GameObject("LuaSvrProxy").AddComponent<LuaSvrGameObject>().StartCoroutine(Complete(complete));
+		}
+
+		static IEnumerator Complete(Action complete)
+		{
+			yield return null;
 			complete();
 		}
 
@@ -36,6 +43,9 @@ namespace SLua
 			return luaState.doBuffer(script.bytes, "@" + name);
 		}
 	}
+
+	// The object in the scene whose frames the server's work runs on.
+	public class LuaSvrGameObject : MonoBehaviour { }
 
 	public class LuaState
 	{

@@ -65,7 +65,7 @@ public class BridgeTests : LuaTest
 
 	static LuaSvr HttpSvr()
 	{
-		var svr = Svr(Lua_XS_CustomHttpRequest.reg, Lua_XS_CustomHttpDownload.reg, Lua_System_Net_HttpWebRequest.reg, Lua_System_Net_WebResponse.reg);
+		var svr = Svr(Lua_XS_CustomHttpRequest.reg, Lua_XS_CustomHttpDownload.reg, Lua_System_Net_HttpWebRequest.reg, Lua_System_Net_WebResponse.reg, Lua_System_Net_WebRequest.reg);
 		new GameObject("pump").AddComponent<ThreadCallbackHandler>();
 		return svr;
 	}
@@ -173,9 +173,10 @@ public class BridgeTests : LuaTest
 		var data = go.AddComponent<MonoBridgeAdditionData>();
 		data.id = 7;
 		data.source = go.AddComponent<MonoBridgeImplementData>();
-		var info = new MonoBridgeAdditionData.DataInfo { dataName = "speed", commonData = "2.5" };
+		var info = new MonoBridgeAdditionData.DataInfo { dataName = "speed", dataType = MonoBridgeAdditionData.DataType.String, commonData = "2.5" };
 		data.datas.Add(info);
 		Lua("local d = ... id, source, datas = d.id, d.source, d.datas d.id = d.id + 1", data);
+		Assert.Equal("1 speed 1 2.5", Lua("local e = datas[0] return datas.Count .. ' ' .. e.dataName .. ' ' .. e.dataType .. ' ' .. e.commonData"));
 		Assert.Equal(7.0, G("id"));
 		Assert.Same(data.source, G("source"));
 		Assert.Same(data.datas, G("datas"));
@@ -243,11 +244,11 @@ public class BridgeTests : LuaTest
 	{
 		using var server = Serve(out string url);
 		HttpSvr();
-		Lua(@"local get, post = ...
-			XS.CustomHttpRequest.HttpRequest(get, function(resp, body) got = body end, nil)
+		Lua(@"local url = ...
+			XS.CustomHttpRequest.HttpRequest(System.Net.WebRequest.Create(url .. 'get'), function(resp, body) got = body end, nil)
+			local post = System.Net.WebRequest.Create(url .. 'post')
 			post.Method = 'POST'
-			XS.CustomHttpRequest.HttpRequest(post, function(resp, body) posted = body end, 'a=1')",
-			WebRequest.CreateHttp(url + "get"), WebRequest.CreateHttp(url + "post"));
+			XS.CustomHttpRequest.HttpRequest(post, function(resp, body) posted = body end, 'a=1')", url);
 		Thread.Sleep(200);
 		Assert.Null(G("got"));
 		Pump(() => G("got") != null && G("posted") != null);

@@ -57,6 +57,8 @@ public class StartTests : LuaTest
 		var before = LuaSvr.Instance;
 		Scene();
 		EngineHost.Frame();
+		Assert.Null(G("__G_traceback_from_csharp__"));
+		EngineHost.Frame();
 
 		Assert.False(Directory.Exists(patch));
 		Assert.NotSame(before, LuaSvr.Instance);
@@ -151,6 +153,19 @@ public class StartTests : LuaTest
 		Assert.False(init.txtLoadingObb.gameObject.activeSelf);
 		Debug.LogError("obb");
 		Assert.Empty(CrashSdkImpl.reports);
+	}
+
+	[Fact]
+	public void AnErrorInTheStartupScriptReachesItsHandler()
+	{
+		string dir = Path.Combine(Path.GetTempPath(), "start-assets-" + Guid.NewGuid().ToString("N"));
+		Directory.CreateDirectory(Path.Combine(dir, "Resources"));
+		File.WriteAllText(Path.Combine(dir, "Resources", "startup.lua"), "function __G_traceback_from_csharp__(msg) caught = msg end\nerror('bad start')");
+		EngineHost.AssetsPath = dir;
+		Scene();
+		EngineHost.Frame();
+		EngineHost.Frame();
+		Assert.Contains("bad start", (string)G("caught"));
 	}
 
 	[Fact]
