@@ -147,8 +147,8 @@ return S";
 				{
 					string k = LuaDLL.lua_tostring(l, 2);
 					PropertyInfo p = o.GetType().GetProperty(k, BindingFlags.Public | BindingFlags.Instance);
-					FieldInfo f = o.GetType().GetField(k, BindingFlags.Public | BindingFlags.Instance);
-					v = p != null ? p.GetValue(o) : f != null ? f.GetValue(o) : null;
+					FieldInfo f = p == null ? o.GetType().GetField(k, BindingFlags.Public | BindingFlags.Instance) : null;
+					v = p != null ? p.GetValue(o) : f?.GetValue(o);
 				}
 				pushValue(l, true);
 				pushValue(l, v);

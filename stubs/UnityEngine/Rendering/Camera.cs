@@ -164,7 +164,6 @@ namespace UnityEngine
 					if (visible.Add(r) && seen.Add(r)) Send(r.gameObject, "OnBecameVisible");
 					Send(r.gameObject, "OnWillRenderObject");
 				}
-				if (!cam.isActiveAndEnabled) continue;
 				var source = RenderTexture.GetTemporary((int)cam.pixelWidth, (int)cam.pixelHeight, 24, RenderTextureFormat.Default);
 				Send(cam.gameObject, "OnRenderImage", source, cam.targetTexture);
 				RenderTexture.ReleaseTemporary(source);
