@@ -52,6 +52,11 @@ public class DebugUI : MonoBehaviour
 		Application.logMessageReceived += OnLog;
     }
 
+	void OnDestroy ()
+	{
+		Application.logMessageReceived -= OnLog;
+	}
+
     public void OnLog(string log, string stackTrace, LogType type) {
 		PushLog (string.Format("[{0}] {1}", type.ToString(), log));
 		if (type == LogType.Exception || type == LogType.Error || type == LogType.Assert) {

@@ -291,8 +291,13 @@ namespace RENVEVIK
             CRSplinePoint p = new CRSplinePoint(this);
             p.position = pos;
             p.normal = up;
-            p.pointIndex = points.Count;
-            points.Add(p);
+            p.pointIndex = count;
+            // A point kept beyond the logical size for reuse gives its slot to the new one.
+            if (count < points.Count)
+                points[count] = p;
+            else
+                points.Add(p);
+            count++;
             return p;
         }
 

@@ -38,13 +38,16 @@ namespace RENVEVIK
                             HttpWebResponse response = httpWebRequest.EndGetResponse(asyncResult) as HttpWebResponse;
                             Stream stream = response.GetResponseStream();
                             StreamReader reader = new StreamReader(stream);
-                            callback(response, reader.ReadToEnd());
+                            string responseString = reader.ReadToEnd();
                             stream.Close();
                             reader.Close();
+                            callback(response, responseString);
                         }
                         catch (WebException e)
                         {
                             Debug.LogError(string.Format("{0}\n{1}", e.Message, e.StackTrace));
+                            // A failure reaches the caller with no body; an error status comes with its response.
+                            callback(e.Response as HttpWebResponse, null);
                         }
                     });
                 }
@@ -89,36 +92,37 @@ namespace RENVEVIK
                     stream.Write(buffer, 0, bytesRead);
                 }
                 fileStream.Close();
-                // 结尾
-                byte[] endBoundaryBuffer = Encoding.ASCII.GetBytes("\r\n--" + boundary + "--\r\n");
-                stream.Write(endBoundaryBuffer, 0, endBoundaryBuffer.Length);
-                stream.Close();
-
-                request.BeginGetResponse(asyncResult =>
-                {
-                    lock (_actionList)
-                    {
-                        _actionList.Add(() =>
-                        {
-                            try
-                            {
-                                HttpWebRequest httpWebRequest = asyncResult.AsyncState as HttpWebRequest;
-                                HttpWebResponse response = httpWebRequest.EndGetResponse(asyncResult) as HttpWebResponse;
-                                Stream getstream = response.GetResponseStream();
-                                StreamReader reader = new StreamReader(getstream);
-                                string responseString = reader.ReadToEnd();
-                                callback(response, responseString);
-                                getstream.Close();
-                                reader.Close();
-                            }
-                            catch (WebException e)
-                            {
-                                Debug.LogError(string.Format("{0}\n{1}", e.Message, e.StackTrace));
-                            }
-                        });
-                    }
-                }, request);
             }
+            // 结尾
+            byte[] endBoundaryBuffer = Encoding.ASCII.GetBytes("\r\n--" + boundary + "--\r\n");
+            stream.Write(endBoundaryBuffer, 0, endBoundaryBuffer.Length);
+            stream.Close();
+
+            request.BeginGetResponse(asyncResult =>
+            {
+                lock (_actionList)
+                {
+                    _actionList.Add(() =>
+                    {
+                        try
+                        {
+                            HttpWebRequest httpWebRequest = asyncResult.AsyncState as HttpWebRequest;
+                            HttpWebResponse response = httpWebRequest.EndGetResponse(asyncResult) as HttpWebResponse;
+                            Stream getstream = response.GetResponseStream();
+                            StreamReader reader = new StreamReader(getstream);
+                            string responseString = reader.ReadToEnd();
+                            getstream.Close();
+                            reader.Close();
+                            callback(response, responseString);
+                        }
+                        catch (WebException e)
+                        {
+                            Debug.LogError(string.Format("{0}\n{1}", e.Message, e.StackTrace));
+                            callback(e.Response as HttpWebResponse, null);
+                        }
+                    });
+                }
+            }, request);
         }
 
 
@@ -129,19 +133,18 @@ namespace RENVEVIK
             {
                 if (_actionList.Count > 0)
                 {
-                    _runActinList.Clear();
                     _runActinList.AddRange(_actionList);
                     _actionList.Clear();
                 }
             }
 
-            if (_runActinList.Count > 0)
+            // Each action leaves the list before it runs, so one that throws is not run again and the
+            // rest wait for the next call.
+            while (_runActinList.Count > 0)
             {
-                foreach (var action in _runActinList)
-                {
-                    action();
-                }
-                _runActinList.Clear();
+                var action = _runActinList[0];
+                _runActinList.RemoveAt(0);
+                action();
             }
         }
     }

@@ -173,7 +173,7 @@ namespace RENVEVIK
         private IEnumerator WaitForFetchRevisionFile()
         {
             string uri = @"" + Application.streamingAssetsPath + "/" + "revision.txt";
-            WWW www = new WWW(uri);
+            using WWW www = new WWW(uri);
             Debug.Log("WaitForFetchRevisionFile path:" + uri);
             yield return www;
             if (www.error == null)

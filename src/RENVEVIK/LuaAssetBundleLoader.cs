@@ -60,7 +60,7 @@ namespace RENVEVIK
         {
             if (LuaSvr.Instance == null || LuaSvr.Instance.luaState == null ||LuaSvr.Instance.luaState.rawL== IntPtr.Zero)
             {
-                return false;
+                return null;
             }
             if (loaderLuaTable == null || loaderLuaFunctions == null)
             {

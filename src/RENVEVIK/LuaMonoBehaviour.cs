@@ -48,6 +48,11 @@ namespace RENVEVIK
         {
             InitBaseFunctions();
             Awake();
+            // The engine sent OnEnable inside AddComponent, before the functions were loaded.
+            if (isActiveAndEnabled)
+            {
+                OnEnable();
+            }
         }
         protected void InitBaseFunctions()
         {
@@ -92,6 +97,11 @@ namespace RENVEVIK
             LuaMonoBehaviour bind = targetObject.AddComponent<LuaMonoBehaviour>();
             bind.LuaTableName = luaTableName;
             bind.Mode = BindMode.TableName;
+            // On an active object Awake already ran inside AddComponent, before the table name was set.
+            if (bind.functions != null)
+            {
+                bind.Init();
+            }
             return bind;
         }
         public static LuaMonoBehaviour Bind(GameObject targetObject, string luaTableName)

@@ -17,7 +17,7 @@ namespace RENVEVIK
 		/// <summary>
 		/// Scale+Bias matrix that can be used to transform -1 to 1 range into 0 to 1 (UV) space.
 		/// </summary>
-		static private Matrix4x4 CreateScaleBiasMatrix()
+		static private Matrix4x4 CreateScaleBiasMatrix(bool openGL)
 		{
 			// Maps x' = 0.5x + 0.5, and y likewise: -1 gives 0, 0 gives 0.5, 1 gives 1.
 			Matrix4x4 matrix = Matrix4x4.identity;
@@ -35,8 +35,8 @@ namespace RENVEVIK
 				platform == UnityEngine.Rendering.GraphicsDeviceType.Metal;
 
 			// OpenGL-style clip depth runs -1 to 1 and needs the same remap; Direct3D and Metal
-			// already use 0 to 1.
-			if (!isDirectXOrMetal)
+			// already use 0 to 1. The OpenGL variant always remaps.
+			if (openGL || !isDirectXOrMetal)
 			{
 				matrix.m22 = 0.5f;
 				matrix.m23 = 0.5f;
@@ -44,7 +44,7 @@ namespace RENVEVIK
 			return matrix;
 		}
 
-		static public readonly Matrix4x4 MatrixScaleBias = CreateScaleBiasMatrix();
-		static public readonly Matrix4x4 MatrixScaleBiasOpenGL = CreateScaleBiasMatrix();
+		static public readonly Matrix4x4 MatrixScaleBias = CreateScaleBiasMatrix(false);
+		static public readonly Matrix4x4 MatrixScaleBiasOpenGL = CreateScaleBiasMatrix(true);
 	}
 }

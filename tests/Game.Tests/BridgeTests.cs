@@ -139,6 +139,19 @@ public class BridgeTests : LuaTest
 	}
 
 	[Fact]
+	public void LuaBehaviourOnAnActiveObjectGetsAwakeThenOnEnable()
+	{
+		Svr(Lua_XS_LuaMonoBehaviour.reg);
+		Lua(@"local added, bound = ...
+			calls = ''
+			Npc = {Awake = function() calls = calls .. 'Awake ' end, OnEnable = function() calls = calls .. 'OnEnable ' end}
+			RENVEVIK.LuaMonoBehaviour.Add(added, 'Npc')
+			Pet = {Awake = function(t) calls = calls .. 'Pet.Awake ' end, OnEnable = function(t) calls = calls .. 'Pet.OnEnable ' end}
+			RENVEVIK.LuaMonoBehaviour.Bind(bound, Pet)", new GameObject("added"), new GameObject("bound"));
+		Assert.Equal("Awake OnEnable Pet.Awake Pet.OnEnable ", G("calls"));
+	}
+
+	[Fact]
 	public void BindingAMissingTableLogsItAndCallsNothing()
 	{
 		Svr(Lua_XS_LuaMonoBehaviour.reg);
@@ -269,6 +282,11 @@ public class BridgeTests : LuaTest
 		Assert.StartsWith("POST /upload ", body);
 		Assert.Contains("name=\"log\"", body);
 		Assert.Contains("Content-Type: text/plain\r\n\r\ncrash log\r\n--", body);
+
+		// A missing file still sends the form, with an empty file field, and calls back.
+		Lua("local url, file = ... XS.CustomHttpRequest.HttpUploadFile(url, file, 'log', 'text/plain', function(resp, body) missing = body end)", url + "upload", file + ".none");
+		Pump(() => G("missing") != null);
+		Assert.Contains(".none\"\r\nContent-Type: text/plain\r\n\r\n\r\n--", (string)G("missing"));
 	}
 
 	[Fact]
@@ -279,13 +297,21 @@ public class BridgeTests : LuaTest
 		var errors = new List<string>();
 		Application.logMessageReceived += (m, s, t) => { if (t == LogType.Error) errors.Add(m); };
 		Lua(@"local missing, get = ...
-			XS.CustomHttpRequest.HttpRequest(missing, function() called = true end, nil)
+			XS.CustomHttpRequest.HttpRequest(missing, function(resp, body) failed = body == nil end, nil)
 			XS.CustomHttpRequest.HttpRequest(get, function(resp, body) got = body end, nil)",
 			WebRequest.CreateHttp(url + "missing"), WebRequest.CreateHttp(url + "get"));
-		Pump(() => G("got") != null && errors.Count > 0);
-		Assert.Null(G("called"));
+		Pump(() => G("got") != null && G("failed") != null);
+		Assert.Equal(true, G("failed"));
 		Assert.Contains("404", errors[0]);
 		Assert.Equal("GET /get ", G("got"));
+
+		// A callback that throws is not run again on the next frames.
+		var thrown = new List<string>();
+		Application.logMessageReceived += (m, s, t) => { if (t == LogType.Exception) thrown.Add(m); };
+		CustomHttpRequest.HttpRequest(WebRequest.CreateHttp(url + "get"), (resp, body) => throw new InvalidOperationException("handler"), null);
+		Pump(() => thrown.Count > 0);
+		for (int i = 0; i < 3; i++) EngineHost.Frame();
+		Assert.Equal(new[] { "InvalidOperationException: handler" }, thrown);
 	}
 
 	[Fact]

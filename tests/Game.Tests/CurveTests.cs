@@ -142,6 +142,26 @@ public class CurveTests
 	}
 
 	[Fact]
+	public void CRSplineBuiltByAddPointCountsItsPoints()
+	{
+		var s = new CRSpline();
+		s.AddPoint(new Vector3(0, 0, 0), Vector3.up);
+		s.AddPoint(new Vector3(3, 0, 0), Vector3.up);
+		s.Refresh();
+		Assert.Equal(2, s.Count);
+		Assert.Equal(1.5f, s.InterpolatePosition(0.5f).x, 4);
+
+		// After a shrink the added point takes the first slot past the logical size.
+		s = Spline();
+		s.Resize(1);
+		var p = s.AddPoint(new Vector3(-2, 0, 0), Vector3.up);
+		s.Refresh();
+		Assert.Same(p, s[1]);
+		Assert.Null(s[2]);
+		Assert.Equal(new Vector3(-2, 0, 0), s.InterpolatePosition(1f));
+	}
+
+	[Fact]
 	public void ObjectPoolRentsLastReturnedAndExpandsWhenEmpty()
 	{
 		int made = 0;

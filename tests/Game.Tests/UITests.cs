@@ -159,6 +159,29 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void WrapContentCentresAFarEntryAndHidesSlotsPastThePool()
+		{
+			var wrap = WrapContent(out var content);
+			wrap.itemCount = 25;
+			wrap.sectionCount = 2;
+			wrap.spacing = new Vector2(20f, 20f);
+			Frames(1);
+
+			// Column 12 is ten columns on: each slot jumps as many spans as it takes, or up to the list's end.
+			wrap.SetCenter(24);
+			var names = Enumerable.Range(1, 10).Select(i => content.GetChild(i).name).ToList();
+			Assert.Contains("24", names);
+			Assert.Contains("20", names);
+			Assert.Contains("23", names);
+
+			// A wider step leaves a pool of (2 + 2) columns of 2: the two slots past it are hidden.
+			wrap.spacing = new Vector2(100f, 20f);
+			Frames(1);
+			Assert.Equal(11, content.childCount);
+			Assert.Equal(new[] { true, false, false }, new[] { 8, 9, 10 }.Select(i => content.GetChild(i).gameObject.activeSelf));
+		}
+
+		[Fact]
 		public void WrapContentVerticalRecyclesByRowAndHidesSpareSlots()
 		{
 			var wrap = WrapContent(out var content);

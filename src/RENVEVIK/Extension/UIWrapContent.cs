@@ -328,6 +328,14 @@ namespace RENVEVIK.Extension
 					}
 					mItemList.Add(child);
 				}
+				for (int i = mMaxChildCount + 1; i < mRectTransform.childCount; ++i)
+				{
+					RectTransform child = mRectTransform.GetChild(i) as RectTransform;
+					if (child.gameObject.activeSelf)
+					{
+						child.gameObject.SetActive(false);
+					}
+				}
 			}
 		}
 
@@ -351,9 +359,10 @@ namespace RENVEVIK.Extension
 
 					var scrollPositionX = ((item.localPosition.x) - itemLocalPosition.x);
 
-					// A slot more than half the span behind the centre jumps one full span ahead.
-					// With the example above, a slot 320 left of centre moves 600 right.
-					if (scrollPositionX < -halfItemWidth)
+					// A slot more than half the span behind the centre jumps full spans ahead until
+					// it is within half a span. With the example above, a slot 320 left of centre
+					// moves 600 right.
+					while (scrollPositionX < -halfItemWidth)
 					{
 						Vector3 itemLocalPos = item.localPosition;
 						itemLocalPos.x += length;
@@ -375,9 +384,11 @@ namespace RENVEVIK.Extension
 						{
 							item.localPosition = itemLocalPos;
 							UpdateItem(item, i);
+							scrollPositionX += length;
 						}
+						else break;
 					}
-					else if (scrollPositionX > halfItemWidth)
+					while (scrollPositionX > halfItemWidth)
 					{
 						Vector3 itemLocalPos = item.localPosition;
 						itemLocalPos.x -= length;
@@ -395,7 +406,9 @@ namespace RENVEVIK.Extension
 						{
 							item.localPosition = itemLocalPos;
 							UpdateItem(item, i);
+							scrollPositionX -= length;
 						}
+						else break;
 					}
 				}
 			}
@@ -410,7 +423,7 @@ namespace RENVEVIK.Extension
 
 					var scrollPositionY = ((item.localPosition.y) - itemLocalPosition.y);
 
-					if (scrollPositionY < -halfItemHeight)
+					while (scrollPositionY < -halfItemHeight)
 					{
 						Vector3 itemLocalPos = item.localPosition;
 						itemLocalPos.y += length;
@@ -429,9 +442,11 @@ namespace RENVEVIK.Extension
 						{
 							item.localPosition = itemLocalPos;
 							UpdateItem(item, i);
+							scrollPositionY += length;
 						}
+						else break;
 					}
-					else if (scrollPositionY > halfItemHeight)
+					while (scrollPositionY > halfItemHeight)
 					{
 						Vector3 itemLocalPos = item.localPosition;
 						itemLocalPos.y -= length;
@@ -449,7 +464,9 @@ namespace RENVEVIK.Extension
 						{
 							item.localPosition = itemLocalPos;
 							UpdateItem(item, i);
+							scrollPositionY -= length;
 						}
+						else break;
 					}
 				}
 			}

@@ -109,7 +109,7 @@ namespace UnityEngine
 	}
 
 	// Reads file:// URLs and plain paths from disk.
-	public class WWW : CustomYieldInstruction
+	public class WWW : CustomYieldInstruction, IDisposable
 	{
 		readonly byte[] data;
 		public WWW(string url)
@@ -120,5 +120,6 @@ namespace UnityEngine
 		public override bool keepWaiting { get { return false; } }
 		public string error { get; }
 		public string text { get { return data == null ? "" : new StreamReader(new MemoryStream(data), Encoding.UTF8).ReadToEnd(); } }
+		public void Dispose() { }
 	}
 }
