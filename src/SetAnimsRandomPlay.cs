@@ -66,6 +66,9 @@ public class SetAnimsRandomPlay : MonoBehaviour {
 				data.data.Add(new ClipData(state.clip.name,randomDuration));
 				index ++;
 			}
+			// With no ranges or no clips there is nothing to play.
+			if (data.data.Count == 0)
+				continue;
 
           	//播放第一个动画
 			ClipData clipData = data.data[data.currIndex];

@@ -28,15 +28,17 @@ public class TestCoverManager
         Vector3 position = targetT.position - Vector3.forward;
         position = position + Vector3.up * 2;
         List<GameObject> list = new List<GameObject>();
+        List<Collider> colliders = new List<Collider>();
         for (int i = 0; i < MAX_RAY_NUM; i++)
         {
             Debug.DrawLine(position, mainCamera.transform.position, Color.red);
             if (Physics.Raycast(position, dir, out hit, dir.magnitude))
             {
                 GameObject obj = hit.collider.gameObject;
-                Collider collider = obj.GetComponent<Collider>();
+                Collider collider = hit.collider;
                 collider.enabled = false;
                 list.Add(obj);
+                colliders.Add(collider);
             }
             else
             {
@@ -48,8 +50,13 @@ public class TestCoverManager
         for (int i = 0; i < list.Count; i++)
         {
             GameObject obj = list[i];
-            Collider collider = obj.GetComponent<Collider>();
+            Collider collider = colliders[i];
             collider.enabled = true;
+            // Objects with no renderer have nothing to fade; an object hit on two colliders is taken once.
+            if (obj.GetComponent<Renderer>() == null || newList.Exists(v => v.go == obj))
+            {
+                continue;
+            }
 
             CoverVo vo = GetCoverVo(obj);
             if (vo == null)

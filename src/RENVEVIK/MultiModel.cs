@@ -96,6 +96,8 @@ namespace RENVEVIK
             public List<Matrix4x4> m_aryModelPosition = new List<Matrix4x4>();
             // 残影透明度渐变列表
             public List<float> m_aryModelProperty = new List<float>(50);
+            // The mesh the skinned pose is baked into, reused every frame
+            public Mesh m_mesh = new Mesh();
 
             /// <summary>
             /// 绘制该模型的所有残影
@@ -104,7 +106,7 @@ namespace RENVEVIK
             {
                 // Baked every frame, so all afterimages of this model show the current skinned
                 // pose, not the pose at the moment each was recorded.
-                Mesh mesh = new Mesh();
+                Mesh mesh = m_mesh;
                 m_renderer.BakeMesh(mesh);
 
                 // With no afterimages left, nothing is drawn for this model.
@@ -113,7 +115,9 @@ namespace RENVEVIK
                     if (SystemInfo.supportsInstancing)
                     {
                         // Alpha entry i belongs to matrix i, so the two lists must always grow and
-                        // shrink together.
+                        // shrink together. The block keeps the length of the first array set in it,
+                        // so it is cleared before each longer or shorter one.
+                        m_matpropModel.Clear();
                         m_matpropModel.SetFloatArray("_Alpha", m_aryModelProperty);
                         Graphics.DrawMeshInstanced(mesh, 0, m_matModel, m_aryModelPosition, m_matpropModel);
                     }

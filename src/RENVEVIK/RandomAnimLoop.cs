@@ -102,6 +102,9 @@ namespace RENVEVIK
 		}
 
 		private	IEnumerator loopCoutine(){
+			// Without an Animator or an entry there is nothing to loop; lazyInit has logged why.
+			if (!isInit)
+				yield break;
 			AnimatInfo actionInfo = animationList [currentIndex];
 			// Entries are used in list order, wrapping back to the first.
 			if (currentIndex >= animationList.Count - 1)

@@ -53,6 +53,9 @@ namespace RENVEVIK{
 					data.data.Add(new ClipData(state.clip.name,data.clipsDuration[index]));
 					index ++;
 				}
+				// With no durations or no clips there is nothing to play.
+				if (data.data.Count == 0)
+					continue;
 
 				//start
 				ClipData clipData = data.data[data.currIndex];

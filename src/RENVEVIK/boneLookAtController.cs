@@ -41,6 +41,16 @@ namespace RENVEVIK{
 				segments = new List<BendingSegment> ();
 			}
 			segments.Add (segment);
+			// Start sets rootNode and the reference directions of the segments it finds; a segment
+			// added after it gets its own here, as Start would have set them.
+			if (rootNode == null || segment == null || segment.boneTransform == null || segment.boneTransform.parent == null) {
+				return;
+			}
+			var parentToWorldMatrix = Quaternion.Inverse(segment.boneTransform.parent.rotation);
+			segment.referenceLookDir = parentToWorldMatrix * rootNode.rotation * headLookVector.normalized;
+			segment.referenceUpDir = parentToWorldMatrix * rootNode.rotation * headUpVector.normalized;
+			segment.dirUp = segment.referenceUpDir;
+			segment.origRotation = segment.boneTransform.localRotation;
 		}
 
 		void Start(){

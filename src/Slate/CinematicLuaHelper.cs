@@ -362,7 +362,8 @@ namespace Slate
         public static void SetCinematicCameraCullingMask(string layerName, bool show)
         {
             int layerValue = LayerMask.NameToLayer(layerName);
-            if (DirectorCamera.current == null || DirectorCamera.current.cam == null)
+            // An unknown layer name gives -1, which would shift into bit 31.
+            if (layerValue < 0 || DirectorCamera.current == null || DirectorCamera.current.cam == null)
                 return;
 
             if (show)

@@ -207,6 +207,35 @@ public class CharacterTests : LuaTest
 	}
 
 	[Fact]
+	public void QiandengzhenSkipsAnUnseenBlockerAndTakesAWallHitOnTwoCollidersOnce()
+	{
+		EngineHost.Reset();
+		var errors = Errors();
+		Player<TestQiandengzhenPlayer>("SceneTouch", new Vector3(0, 13, -68), 10.8f);
+		Camera.main.gameObject.AddComponent<CameraFollowConfig>();
+		var blocker = new GameObject("blocker");
+		blocker.transform.position = new Vector3(0, 5, -5);
+		blocker.AddComponent<BoxCollider>().size = new Vector3(100, 10, 1);
+		// The ray reaches the wall's second collider first, then its first one.
+		var wall = new GameObject("wall");
+		wall.transform.position = new Vector3(0, 5, -10);
+		var far = wall.AddComponent<BoxCollider>();
+		far.center = new Vector3(0, 0, -2);
+		far.size = wall.AddComponent<BoxCollider>().size = new Vector3(100, 10, 1);
+		var ren = wall.AddComponent<MeshRenderer>();
+		ren.sharedMaterial = new Material(Shader.Find("Standard"));
+		var block = new MaterialPropertyBlock();
+		for (int i = 0; i < 4; i++) EngineHost.Frame();
+		ren.GetPropertyBlock(block);
+		Assert.Equal(0.8f, block.GetFloat("_CoverAlpha"), 4);
+		wall.transform.position = new Vector3(0, 5, 50);
+		for (int i = 0; i < 6; i++) EngineHost.Frame();
+		Assert.Equal("Standard", ren.sharedMaterial.shader.name);
+		Assert.True(blocker.GetComponent<Collider>().enabled && Array.TrueForAll(wall.GetComponents<Collider>(), c => c.enabled));
+		Assert.Empty(errors);
+	}
+
+	[Fact]
 	public void BoneLookAtTurnsEachHeadWithinItsLimits()
 	{
 		EngineHost.Reset();
@@ -242,6 +271,26 @@ public class CharacterTests : LuaTest
 			Assert.Equal(want[i] * (1 - Mathf.Pow(0.5f, 10)), Mathf.Atan2(fwd.x, fwd.z) * Mathf.Rad2Deg, 2);
 			Assert.Equal(0f, fwd.y, 4);
 		}
+	}
+
+	[Fact]
+	public void BoneLookAtTurnsASegmentAddedAfterStart()
+	{
+		EngineHost.Reset();
+		var body = new GameObject("body");
+		var ctrl = body.AddComponent<BoneLookAtController>();
+		var head = new GameObject("head").transform;
+		head.SetParent(body.transform, false);
+		EngineHost.Frame(0.1f);
+		LuaFn("return function(c, bone) local s = XS.BoneLookAtController.BendingSegment() s.boneTransform = bone c:AddSegment(s) end",
+			Lua_XS_BoneLookAtController.reg, Lua_XS_BoneLookAtController_BendingSegment.reg).call(ctrl, head);
+		ctrl.lookAtTarget = new Vector3(Mathf.Sin(50 * Mathf.Deg2Rad), 0, Mathf.Cos(50 * Mathf.Deg2Rad)) * 10;
+		for (int f = 0; f < 10; f++)
+		{
+			head.localRotation = Quaternion.identity;
+			EngineHost.Frame(0.1f);
+		}
+		Assert.Equal(30 * (1 - Mathf.Pow(0.5f, 10)), Mathf.Atan2(head.forward.x, head.forward.z) * Mathf.Rad2Deg, 2);
 	}
 
 	[Fact]
@@ -281,6 +330,28 @@ public class CharacterTests : LuaTest
 		Run(1.5f, 0.05f);
 		Assert.Equal(1, Convert.ToInt32(done.call()));
 		Assert.Empty(errors);
+	}
+
+	[Fact]
+	public void MultiModelBakesIntoOneMeshAndDrawsAnAlphaForEachAfterimage()
+	{
+		EngineHost.Reset();
+		var multi = new GameObject("role").AddComponent<MultiModel>();
+		multi.modelTransform = new GameObject("model").transform;
+		multi.modelTransform.SetParent(multi.transform, false);
+		multi.templateSource = new Material(Shader.Find("afterimage"));
+		var smr = new GameObject("body").AddComponent<SkinnedMeshRenderer>();
+		smr.sharedMaterial = new Material(Shader.Find("Standard"));
+		smr.transform.SetParent(multi.modelTransform, false);
+		multi.TriggerDodge(true);
+		// Three frames, three afterimages: the newest drawn at 0.95, the oldest at 0.85.
+		Run(0.15f, 0.05f);
+		var draws = Graphics.calls.FindAll(c => c.name == "DrawMeshInstanced");
+		Assert.Same(draws[0].args[0], draws[2].args[0]);
+		var alpha = ((MaterialPropertyBlock)draws[2].args[5]).GetFloatArray("_Alpha");
+		Assert.Equal(3, alpha.Length);
+		Assert.Equal(0.85f, alpha[0], 4);
+		Assert.Equal(0.95f, alpha[2], 4);
 	}
 
 	[Fact]
@@ -379,6 +450,24 @@ public class CharacterTests : LuaTest
 		Assert.Empty(errors);
 		Assert.Equal(1f, a["c0"].time);
 		Assert.Equal(new[] { "c1" }, a.played);
+		Assert.Equal(new[] { "c1" }, b.played);
+	}
+
+	[Fact]
+	public void ClipsPlayLeavesAnAnimationWithNoDurationsAlone()
+	{
+		EngineHost.Reset();
+		var errors = Errors();
+		var go = new GameObject("play");
+		var a = Anim(go, 0, 2, 2);
+		var b = Anim(new GameObject("next"), 0, 2, 2);
+		go.AddComponent<SetAnimClipsPlay>().animations = new List<SetAnimClipsPlay.Data> {
+			new SetAnimClipsPlay.Data { animation = a, clipsDuration = new List<float>() },
+			new SetAnimClipsPlay.Data { animation = b, startTime = 0.5f, clipsDuration = new List<float> { 1, 1 } } };
+		Anim(new GameObject("random"), 0, 2, 2).gameObject.AddComponent<SetAnimsRandomPlay>().ranges = new List<SetAnimsRandomPlay.DurationRange>();
+		Run(1.25f, 0.25f);
+		Assert.Empty(errors);
+		Assert.Empty(a.played);
 		Assert.Equal(new[] { "c1" }, b.played);
 	}
 

@@ -26,7 +26,9 @@ namespace Slate.ActionClips
                 GameObject targetObj = SceneUtility.FindEnvironmentObject(name);
                 if (targetObj != null)
                 {
-                    states[targetObj] = targetObj.activeSelf;
+                    // A name listed twice keeps the state from before the first change.
+                    if (!states.ContainsKey(targetObj))
+                        states[targetObj] = targetObj.activeSelf;
                     targetObj.SetActive(true);
                 }
             }

@@ -64,7 +64,13 @@ namespace UnityEngine
 		public void SetFloat(int nameID, float value) { props.Set(nameID, value); }
 		public float GetFloat(string name) { return GetFloat(Shader.PropertyToID(name)); }
 		public float GetFloat(int nameID) { return props.Get<float>(nameID); }
-		public void SetFloatArray(string name, List<float> values) { props.Set(Shader.PropertyToID(name), values.ToArray()); }
+		// The first array set under a name fixes its length until Clear: a longer one is cut, a shorter one leaves the rest.
+		public void SetFloatArray(string name, List<float> values)
+		{
+			float[] old = GetFloatArray(name), a = old == null ? values.ToArray() : (float[])old.Clone();
+			if (old != null) values.CopyTo(0, a, 0, System.Math.Min(a.Length, values.Count));
+			props.Set(Shader.PropertyToID(name), a);
+		}
 		public float[] GetFloatArray(string name) { return props.Get<float[]>(Shader.PropertyToID(name)); }
 		public void SetVectorArray(string name, Vector4[] values) { props.Set(Shader.PropertyToID(name), (Vector4[])values.Clone()); }
 		public Vector4[] GetVectorArray(string name) { return props.Get<Vector4[]>(Shader.PropertyToID(name)); }
