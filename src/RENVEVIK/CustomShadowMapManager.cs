@@ -154,6 +154,12 @@ namespace RENVEVIK
 				}
 			}
 			
+			// No caster was in view, so min and max are still inverted: the last matrix is kept.
+			if(vec3Min.x > vec3Max.x)
+			{
+				return;
+			}
+			
 			// 构建正交矩阵
 			_matLightProjectionMatrix	=	Matrix4x4.Ortho(vec3Min.x, vec3Max.x, vec3Min.y, vec3Max.y, -vec3Max.z, -vec3Min.z + 6f);
 		}

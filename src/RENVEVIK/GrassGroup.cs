@@ -202,9 +202,8 @@ namespace RENVEVIK
             if(lastCheckPosition.Count!=interactObjects.Count) {
                 lastCheckPosition.Clear();
                 foreach(GameObject target in interactObjects) {
-                    if(target!=null) {
-                        lastCheckPosition.Add(target.transform.position);
-                    }
+                    // A destroyed entry keeps its slot, so the counts match next frame.
+                    lastCheckPosition.Add(target!=null ? target.transform.position : Vector3.zero);
                 }
                 return;
             }
@@ -249,9 +248,9 @@ namespace RENVEVIK
                                 tarPosition.y = position.y;
                                 int index = k * trackTextureSize + i;
                                 float currentDistance = Vector3.Distance(tarPosition, position);
-                                // Only the flat index is range-checked. Texels whose flat index
-                                // falls outside 0..1023 are skipped.
-                                if(index >= trackColorBuffer.Length || index<0)
+                                // Texels outside the 32 x 32 grid are skipped, so a column past
+                                // an edge does not wrap into the neighbouring row.
+                                if(i < 0 || i >= trackTextureSize || k < 0 || k >= trackTextureSize)
                                     continue;
                                 Color tarColor = trackColorBuffer[index];
                                 if(currentDistance <= interactRadius) 

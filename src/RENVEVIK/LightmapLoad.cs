@@ -123,13 +123,13 @@ namespace RENVEVIK
             {
                 return;
             }
-            // Objects sharing a name share textures. Only the first object with each name
-            // contributes entries.
+            // Objects sharing a name share textures. Only the first object with each name that
+            // has a LightmapSave contributes entries.
             Dictionary<string, GameObject> keyNames = new Dictionary<string, GameObject>();
             for (int i = 0; i < Objects.Count; i++)
             {
                 string keyName = Objects[i].name;
-                if (keyNames.ContainsKey(keyName) == false)
+                if (keyNames.ContainsKey(keyName) == false && Objects[i].GetComponent<LightmapSave>() != null)
                 {
                     keyNames.Add(keyName, Objects[i]);
                 }
@@ -187,7 +187,7 @@ namespace RENVEVIK
                 if (null != itemLoader)
                 {
                     // Every object, including name duplicates, uses the offset of the first object
-                    // with its name.
+                    // with its name and a LightmapSave.
                     itemLoader.ShowLightmap(keyNameIndexs[itemLoader.name]);
                 }
             }

@@ -101,7 +101,7 @@ namespace RENVEVIK
             }
             if (skinnedMeshRenderer != null)
             {
-                Material originalMaterial = skinnedMeshRenderer.material;
+                Material originalMaterial = skinnedMeshRenderer.sharedMaterial;
                 UnityEngine.Texture mainTexture = null;
                 if (originalMaterial != null)
                 {

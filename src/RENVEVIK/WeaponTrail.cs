@@ -112,7 +112,7 @@ namespace RENVEVIK
             units.Clear();
             RefreshSpline();
 
-            mesh = new Mesh();
+            mesh.Clear();
         }
 
         void Update()

@@ -26,7 +26,7 @@ namespace xs{
 			s2ss = new List<Matrix4x4>();
 			if(renderers != null){
 				foreach(SkinnedMeshRenderer smr in renderers){
-					o2ws.Add(Matrix4x4.identity);
+					o2ws.Add(smr != null ? smr.rootBone.localToWorldMatrix : Matrix4x4.identity);
 					s2ss.Add(Matrix4x4.identity);
 				}
 			}
@@ -113,6 +113,10 @@ namespace xs{
 				Destroy(depthRT);
 				depthRT = null;
 			}
+			if(depthMaterial)
+				Destroy(depthMaterial);
+			if(blurMaterial)
+				Destroy(blurMaterial);
 		}
 		void UpdateMatrixList(){
 			if(renderers == null || renderers.Count == 0){
@@ -125,7 +129,7 @@ namespace xs{
 					continue;
 				// Read before overwriting: s2ss maps current clip space back to world, into root
 				// space, then through last frame's root and camera.
-				Matrix4x4 lastMatrix = i<o2ws.Count?o2ws[i]:Matrix4x4.identity;
+				Matrix4x4 lastMatrix = i<o2ws.Count?o2ws[i]:renderers[i].rootBone.localToWorldMatrix;
 				if(i<o2ws.Count)
 					o2ws[i] = renderers[i].rootBone.localToWorldMatrix;
 				else

@@ -139,6 +139,26 @@ public class ShadowTests : LuaTest
 	}
 
 	[Fact]
+	public void ShadowMatricesKeepTheirFitWhenNoCasterIsInView()
+	{
+		EngineHost.Reset();
+		RenderSettings.sun = new GameObject("sun").AddComponent<Light>();
+		RenderSettings.sun.transform.rotation = Quaternion.Euler(90, 0, 0);
+		var eye = new GameObject("eye");
+		eye.transform.position = new Vector3(0, 0, -10);
+		eye.AddComponent<Camera>();
+		var caster = new GameObject("caster");
+		caster.AddComponent<MeshFilter>().sharedMesh = new Mesh { vertices = new[] { new Vector3(-1, -1, -1), Vector3.one } };
+		eye.AddComponent<CustomShadowMapManager>().AddShadowObj(caster.AddComponent<MeshRenderer>());
+		EngineHost.Frame();
+		var fitted = Shader.GetGlobalMatrix("_CustomShadowViewProjectionMatrix");
+		// Behind the camera.
+		caster.transform.position = new Vector3(0, 0, -50);
+		EngineHost.Frame();
+		Assert.Equal(fitted, Shader.GetGlobalMatrix("_CustomShadowViewProjectionMatrix"));
+	}
+
+	[Fact]
 	public void DissolveRatioRisesAfterTheDelay()
 	{
 		EngineHost.Reset();
@@ -239,6 +259,32 @@ public class ShadowTests : LuaTest
 		Assert.All(track.GetPixels(), c => Assert.Equal(0f, c.a));
 	}
 
+	[Fact]
+	public void GrassBendsAtItsEdgeBesideADestroyedInteractor()
+	{
+		EngineHost.Reset();
+		var grass = new GameObject("grass");
+		var r = grass.AddComponent<MeshRenderer>();
+		r.sharedMaterial = new Material(Shader.Find("grass"));
+		var g = grass.AddComponent<GrassGroup>();
+		g.leftVertex = new Vector3(-8, 0, 0);
+		g.rightVertex = new Vector3(8, 0, 0);
+		g.downVertex = new Vector3(0, 0, -8);
+		g.topVertex = new Vector3(0, 0, 8);
+		var gone = new GameObject("gone");
+		var player = new GameObject("player");
+		player.transform.position = new Vector3(-7.9f, 0, 0);
+		new GameObject("camera", typeof(Camera)).transform.position = new Vector3(0, 5, -10);
+		Svr(Lua_XS_GrassGroup.reg);
+		Lua("local g, a, b = ... local G = XS.GrassGroup G.ClearAllInteractObjects() g:InitTrackTexture() G.AddInteractObject(a) G.AddInteractObject(b)", g, gone, player);
+		UnityEngine.Object.DestroyImmediate(gone);
+		for (int i = 0; i < 3; i++) EngineHost.Frame();
+		Color[] px = ((Texture2D)r.material.GetTexture("_TrackTex")).GetPixels();
+		Assert.True(px[16 * 32].a > 0f);
+		// Nothing wraps onto the right edge.
+		for (int k = 0; k < 32; k++) Assert.Equal(0f, px[k * 32 + 31].a);
+	}
+
 	// An object baked with n lightmaps of its own, its renderer on map index; Save keeps both.
 	static GameObject Baked(string name, int n, int index)
 	{
@@ -270,6 +316,19 @@ public class ShadowTests : LuaTest
 		Lua("RENVEVIK.LightmapLoad.LoadLightmapEx(..., 'b')", a);
 		Assert.Equal(5, LightmapSettings.lightmaps.Length);
 		Assert.Equal(1, Index(a));
+	}
+
+	[Fact]
+	public void RepeatedNamesTakeTheLightmapsOfTheOneThatSavedThem()
+	{
+		EngineHost.Reset();
+		var bare = new GameObject("rock");
+		Child<MeshRenderer>(bare);
+		GameObject saved = Baked("rock", 2, 1);
+		Svr(Lua_XS_LightmapLoad.reg);
+		Lua("RENVEVIK.LightmapLoad.LoadLightmapByRepeatObject(...)", new List<GameObject> { bare, saved });
+		Assert.Equal(2, LightmapSettings.lightmaps.Length);
+		Assert.Equal(1, Index(saved));
 	}
 
 	[Fact]
