@@ -209,6 +209,27 @@ public class WeatherTests
 	}
 
 	[Fact]
+	public void ReflectionProjectionFollowsTheMainCameraEachFrame()
+	{
+		EngineHost.Reset();
+		var cam = MainCamera(new Vector3(0f, 5f, -10f), Quaternion.Euler(20f, 0f, 10f));
+		var water = new GameObject("water");
+		water.transform.position = new Vector3(0f, 2f, 0f);
+		water.AddComponent<MeshRenderer>().sharedMaterials = new[] { new Material(Shader.Find("Water")) };
+		var reflect = water.AddComponent<ReflectMapGenerator>();
+		EngineHost.Frame();
+		// Rolled the other way, a kept mirror camera gets the same projection as a new one.
+		cam.transform.rotation = Quaternion.Euler(20f, 0f, -10f);
+		EngineHost.Frame();
+		var kept = GameObject.Find("Reflect Scene Camera").GetComponent<Camera>().projectionMatrix;
+		reflect.enabled = false;
+		reflect.enabled = true;
+		EngineHost.Frame();
+		var fresh = GameObject.Find("Reflect Scene Camera").GetComponent<Camera>().projectionMatrix;
+		for (int i = 0; i < 16; i++) Assert.Equal(fresh[i], kept[i], 4);
+	}
+
+	[Fact]
 	public void WeatherRunsOnlyWhileTheSwitchIsOn()
 	{
 		EngineHost.Reset();

@@ -317,7 +317,7 @@ namespace RENVEVIK.WeatherSystem
         {
             if (this.m_meshRainDropParticles)
             {
-                this.m_meshRainDropParticles.Clear();
+                DestroyImmediate(this.m_meshRainDropParticles);
                 this.m_meshRainDropParticles = null;
             }
         }

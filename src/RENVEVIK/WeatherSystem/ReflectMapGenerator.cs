@@ -27,6 +27,9 @@ namespace RENVEVIK.WeatherSystem
         //输出的反射图贴图
         private RenderTexture _rtReflectMap;
 
+        // Set while the reflection camera renders, so the water's own render message does not start it again.
+        private static bool s_bInsideRendering;
+
         // Use this for initialization
         void OnEnable()
         {
@@ -44,8 +47,8 @@ namespace RENVEVIK.WeatherSystem
 
 
         /// <summary>
-        /// Projection settings are copied only once, so later changes to the main camera's field of
-        /// view, aspect or clip planes are not followed.
+        /// Projection settings are copied only once; the projection matrix itself is rebuilt from the
+        /// main camera's on each render.
         /// </summary>
         void BuildReflectSceneCamera(ref Camera camCurrent)
         {
@@ -111,7 +114,7 @@ namespace RENVEVIK.WeatherSystem
         {
             // Whichever camera triggers this, the reflection is always built from Camera.main.
             Camera camMain = Camera.main;
-            if (!camMain)
+            if (!camMain || s_bInsideRendering)
             {
                 return;
             }
@@ -139,12 +142,13 @@ namespace RENVEVIK.WeatherSystem
             Vector4 clipPlane = CalculateCameraSpacePlane(_camReflectScene, vec3Pos, vec3UpNormal, 1.0f);
             // The oblique near plane lies on the water, so geometry below it is not drawn into the
             // reflection.
-            _camReflectScene.projectionMatrix = _camReflectScene.CalculateObliqueMatrix(clipPlane);
+            _camReflectScene.projectionMatrix = camMain.CalculateObliqueMatrix(clipPlane);
             //不渲染第8层
             _camReflectScene.cullingMask = ~(1 << 8);
             _camReflectScene.targetTexture = _rtReflectMap;
            
             
+            s_bInsideRendering = true;
             // The mirror reverses triangle winding. Culling is flipped only around Render, and
             // must be restored so later rendering is unaffected.
             GL.invertCulling = true;
@@ -152,6 +156,7 @@ namespace RENVEVIK.WeatherSystem
             _camReflectScene.Render();
             
             GL.invertCulling = false;
+            s_bInsideRendering = false;
 
             // Setting the texture on shared materials affects every renderer that uses them. A
             // MeshRenderer must be present.

@@ -227,15 +227,15 @@ namespace RENVEVIK.WeatherSystem
 					switch (m_nDrawFrameCount)
 					{
 						case 0:
-							GenerateDisturbPoint(m_rtCurrStepMap, new Vector2(fPosX, fPosZ), c_fRippleHeight, c_fRippleRadius);
+							GenerateDisturbPoint(m_rtCurrStepMap, new Vector2(fPosX, fPosZ), m_fRippleSize, c_fRippleRadius);
 							break;
 						
 						case 1:
-							GenerateDisturbPoint(m_rtNextStepMap, new Vector2(fPosX, fPosZ), c_fRippleHeight, c_fRippleRadius);
+							GenerateDisturbPoint(m_rtNextStepMap, new Vector2(fPosX, fPosZ), m_fRippleSize, c_fRippleRadius);
 							break;
 						
 						case 2:
-							GenerateDisturbPoint(m_rtPrevStepMap, new Vector2(fPosX, fPosZ), c_fRippleHeight, c_fRippleRadius);
+							GenerateDisturbPoint(m_rtPrevStepMap, new Vector2(fPosX, fPosZ), m_fRippleSize, c_fRippleRadius);
 							break;
 					}
 				}
@@ -377,25 +377,25 @@ namespace RENVEVIK.WeatherSystem
 		{
 			if (m_rtPrevStepMap != null)
 			{
-				m_rtPrevStepMap.Release();
+				Object.DestroyImmediate(m_rtPrevStepMap);
 				m_rtPrevStepMap = null;
 			}
 
 			if (m_rtCurrStepMap != null)
 			{
-				m_rtCurrStepMap.Release();
+				Object.DestroyImmediate(m_rtCurrStepMap);
 				m_rtCurrStepMap = null;
 			}
 			
 			if (m_rtNextStepMap != null)
 			{
-				m_rtNextStepMap.Release();
+				Object.DestroyImmediate(m_rtNextStepMap);
 				m_rtNextStepMap = null;
 			}
 
 			if (m_rtRipplesNormalMap != null)
 			{
-				m_rtRipplesNormalMap.Release();
+				Object.DestroyImmediate(m_rtRipplesNormalMap);
 				m_rtRipplesNormalMap = null;
 			}
 		}
@@ -447,7 +447,7 @@ namespace RENVEVIK.WeatherSystem
 		{
 			if (m_meshDisturbPoint != null)
 			{
-				m_meshDisturbPoint.Clear();
+				Object.DestroyImmediate(m_meshDisturbPoint);
 				m_meshDisturbPoint = null;
 			}
 		}
@@ -496,7 +496,7 @@ namespace RENVEVIK.WeatherSystem
 		{
 			if (m_meshRipplesHeight != null)
 			{
-				m_meshRipplesHeight.Clear();
+				Object.DestroyImmediate(m_meshRipplesHeight);
 				m_meshRipplesHeight = null;
 			}
 		}

@@ -44,6 +44,7 @@ namespace RENVEVIK.WeatherSystem
         [HideInInspector]
         public float                        m_fSplashAlpha = 0.5f;
 
+        // The positions generated this frame.
         List<Vector3> points = new List<Vector3>();
 
         public void SetSplashScale(float fScale)
@@ -190,6 +191,7 @@ namespace RENVEVIK.WeatherSystem
         private void GenerateSplashes()
         {
             int nPositionCountPerFrame = CalculateSplashCountPerFrame();
+            points.Clear();
 
             for ( int i = 0; i < nPositionCountPerFrame; i++)
             {
