@@ -219,18 +219,25 @@ public class ShadowTests : LuaTest
 		Assert.Equal(h.highPos, r.sharedMaterial.GetVector("_HighVertex"));
 	}
 
-	[Fact]
-	public void GrassBendsAroundAMovingInteractorAndClearsWhenItLeaves()
+	// A 16 x 16 meadow around the origin in a fresh scene.
+	static GrassGroup Meadow(out MeshRenderer r)
 	{
 		EngineHost.Reset();
 		var grass = new GameObject("grass");
-		var r = grass.AddComponent<MeshRenderer>();
+		r = grass.AddComponent<MeshRenderer>();
 		r.sharedMaterial = new Material(Shader.Find("grass"));
 		var g = grass.AddComponent<GrassGroup>();
 		g.leftVertex = new Vector3(-8, 0, 0);
 		g.rightVertex = new Vector3(8, 0, 0);
 		g.downVertex = new Vector3(0, 0, -8);
 		g.topVertex = new Vector3(0, 0, 8);
+		return g;
+	}
+
+	[Fact]
+	public void GrassBendsAroundAMovingInteractorAndClearsWhenItLeaves()
+	{
+		var g = Meadow(out var r);
 		var player = new GameObject("player");
 		var cam = new GameObject("camera", typeof(Camera)) { tag = "MainCamera" };
 		cam.transform.position = new Vector3(0, 5, -10);
@@ -262,15 +269,7 @@ public class ShadowTests : LuaTest
 	[Fact]
 	public void GrassBendsAtItsEdgeBesideADestroyedInteractor()
 	{
-		EngineHost.Reset();
-		var grass = new GameObject("grass");
-		var r = grass.AddComponent<MeshRenderer>();
-		r.sharedMaterial = new Material(Shader.Find("grass"));
-		var g = grass.AddComponent<GrassGroup>();
-		g.leftVertex = new Vector3(-8, 0, 0);
-		g.rightVertex = new Vector3(8, 0, 0);
-		g.downVertex = new Vector3(0, 0, -8);
-		g.topVertex = new Vector3(0, 0, 8);
+		var g = Meadow(out var r);
 		var gone = new GameObject("gone");
 		var player = new GameObject("player");
 		player.transform.position = new Vector3(-7.9f, 0, 0);
