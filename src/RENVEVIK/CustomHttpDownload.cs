@@ -61,19 +61,17 @@ namespace RENVEVIK
             {
                 if (_responseActionList.Count > 0)
                 {
-                    _runResponseActinList.Clear();
                     _runResponseActinList.AddRange(_responseActionList);
                     _responseActionList.Clear();
                 }
             }
 
-            if (_runResponseActinList.Count > 0)
+            // Each action leaves the list before it runs, so one that throws is not run again.
+            while (_runResponseActinList.Count > 0)
             {
-                foreach (var action in _runResponseActinList)
-                {
-                    action();
-                }
-                _runResponseActinList.Clear();
+                var action = _runResponseActinList[0];
+                _runResponseActinList.RemoveAt(0);
+                action();
             }
 
             //stream
@@ -81,19 +79,17 @@ namespace RENVEVIK
             {
                 if (_streamActionList.Count > 0)
                 {
-                    _runStreamActinList.Clear();
                     _runStreamActinList.AddRange(_streamActionList);
                     _streamActionList.Clear();
                 }
             }
 
-            if (_runStreamActinList.Count > 0)
+            // Each action leaves the list before it runs, so one that throws is not run again.
+            while (_runStreamActinList.Count > 0)
             {
-                foreach (var action in _runStreamActinList)
-                {
-                    action();
-                }
-                _runStreamActinList.Clear();
+                var action = _runStreamActinList[0];
+                _runStreamActinList.RemoveAt(0);
+                action();
             }
         }
 

@@ -326,6 +326,13 @@ public class BridgeTests : LuaTest
 			end)", WebRequest.CreateHttp(url + "file"));
 		Pump(() => G("chunk") != null);
 		Assert.Equal("GET /file ".PadRight(64, '\0'), G("chunk"));
+
+		// A callback that throws is not run again on the next frames.
+		int calls = 0;
+		CustomHttpDownload.DownloadAsync(WebRequest.CreateHttp(url + "file"), iar => { calls++; throw new InvalidOperationException("handler"); });
+		Pump(() => calls > 0);
+		for (int i = 0; i < 3; i++) EngineHost.Frame();
+		Assert.Equal(1, calls);
 	}
 
 	[Fact]
