@@ -302,14 +302,6 @@ namespace RENVEVIK.Extension
 					}
 					mItemList.Add(child);
 				}
-				for (int i = m_ItemCount + 1; i < mRectTransform.childCount; ++i)
-				{
-					RectTransform child = mRectTransform.GetChild(i) as RectTransform;
-					if (child.gameObject.activeSelf)
-					{
-						child.gameObject.SetActive(false);
-					}
-				}
 			}
 			else
 			{
@@ -328,13 +320,14 @@ namespace RENVEVIK.Extension
 					}
 					mItemList.Add(child);
 				}
-				for (int i = mMaxChildCount + 1; i < mRectTransform.childCount; ++i)
+			}
+			// Children past the slots in use, whether past itemCount or past the pool, are hidden.
+			for (int i = mItemList.Count + 1; i < mRectTransform.childCount; ++i)
+			{
+				RectTransform child = mRectTransform.GetChild(i) as RectTransform;
+				if (child.gameObject.activeSelf)
 				{
-					RectTransform child = mRectTransform.GetChild(i) as RectTransform;
-					if (child.gameObject.activeSelf)
-					{
-						child.gameObject.SetActive(false);
-					}
+					child.gameObject.SetActive(false);
 				}
 			}
 		}
