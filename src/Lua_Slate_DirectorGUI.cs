@@ -103,9 +103,9 @@ public class Lua_Slate_DirectorGUI : LuaObject
     {
         try
         {
-            UnityEngine.Color con;
-            checkType(l, 1, out con);
-            DirectorGUI.UpdateFade(con);
+            UnityEngine.Color color;
+            checkType(l, 1, out color);
+            DirectorGUI.UpdateFade(color);
             pushValue(l, true);
             return 1;
         }

@@ -26,9 +26,9 @@ public class Lua_System_Net_WebResponse : LuaObject {
 	static public int GetResponseStream(IntPtr l) {
 		try {
 			System.Net.WebResponse self = (System.Net.WebResponse)checkSelf(l);
-			System.IO.Stream a = self.GetResponseStream();
+			System.IO.Stream ret = self.GetResponseStream();
 			pushValue(l,true);
-			pushValue(l,a);
+			pushValue(l,ret);
 			return 2;
 		}
 		catch(Exception e) {
