@@ -66,7 +66,7 @@ public class Lua_XS_MeshFadeShaderController : LuaObject
         {
             RENVEVIK.MeshFadeShaderController meshFadeShaderController = (RENVEVIK.MeshFadeShaderController)checkSelf(l);
             pushValue(l, true);
-            pushValue(l, (object)meshFadeShaderController.dissolveRatioCurve);
+            pushValue(l, meshFadeShaderController.dissolveRatioCurve);
             return 2;
         }
         catch (Exception e)

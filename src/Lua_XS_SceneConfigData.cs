@@ -26,7 +26,7 @@ public class Lua_XS_SceneConfigData : LuaObject {
 		try {
 			self=(RENVEVIK.SceneConfigData)checkSelf(l);
 			checkType(l,2,ref v);
-			self.battleRoleAmbient=(UnityEngine.Color)v;
+			self.battleRoleAmbient=v;
 			pushValue(l,true);
 			return 1;
 		} catch(Exception e) {
@@ -111,7 +111,7 @@ public class Lua_XS_SceneConfigData : LuaObject {
 		try {
 			self=(RENVEVIK.SceneConfigData)checkSelf(l);
 			checkType(l,2,ref v);
-			self.heightFogColor=(UnityEngine.Color)v;
+			self.heightFogColor=v;
 			pushValue(l,true);
 			return 1;
 		} catch(Exception e) {
@@ -140,7 +140,7 @@ public class Lua_XS_SceneConfigData : LuaObject {
 		try {
 			self=(RENVEVIK.SceneConfigData)checkSelf(l);
 			checkType(l,2,ref v);
-			self.heightGradientFogColor=(UnityEngine.Color)v;
+			self.heightGradientFogColor=v;
 			pushValue(l,true);
 			return 1;
 		} catch(Exception e) {
@@ -253,7 +253,7 @@ public class Lua_XS_SceneConfigData : LuaObject {
 		try {
 			self=(RENVEVIK.SceneConfigData)checkSelf(l);
 			checkType(l,2,ref v);
-			self.inverseHeightFogColor=(UnityEngine.Color)v;
+			self.inverseHeightFogColor=v;
 			pushValue(l,true);
 			return 1;
 		} catch(Exception e) {
@@ -338,7 +338,7 @@ public class Lua_XS_SceneConfigData : LuaObject {
 		try {
 			self=(RENVEVIK.SceneConfigData)checkSelf(l);
 			checkType(l,2,ref v);
-			self.fogOfWarColor=(UnityEngine.Color)v;
+			self.fogOfWarColor=v;
 			pushValue(l,true);
 			return 1;
 		} catch(Exception e) {
@@ -367,7 +367,7 @@ public class Lua_XS_SceneConfigData : LuaObject {
 		try {
 			self=(RENVEVIK.SceneConfigData)checkSelf(l);
 			checkType(l,2,ref v);
-			self.globalColor=(UnityEngine.Color)v;
+			self.globalColor=v;
 			pushValue(l,true);
 			return 1;
 		} catch(Exception e) {
@@ -396,7 +396,7 @@ public class Lua_XS_SceneConfigData : LuaObject {
 		try {
 			self=(RENVEVIK.SceneConfigData)checkSelf(l);
 			checkType(l,2,ref v);
-			self.sceneCharacterColor=(UnityEngine.Color)v;
+			self.sceneCharacterColor=v;
 			pushValue(l,true);
 			return 1;
 		} catch(Exception e) {
@@ -425,7 +425,7 @@ public class Lua_XS_SceneConfigData : LuaObject {
 		try {
 			self=(RENVEVIK.SceneConfigData)checkSelf(l);
 			checkType(l,2,ref v);
-			self.sceneBuildingColor=(UnityEngine.Color)v;
+			self.sceneBuildingColor=v;
 			pushValue(l,true);
 			return 1;
 		} catch(Exception e) {
@@ -538,7 +538,7 @@ public class Lua_XS_SceneConfigData : LuaObject {
 		try {
 			self=(RENVEVIK.SceneConfigData)checkSelf(l);
 			checkType(l,2,ref v);
-			self.shadowDirection=(UnityEngine.Vector3)v;
+			self.shadowDirection=v;
 			pushValue(l,true);
 			return 1;
 		} catch(Exception e) {
@@ -567,7 +567,7 @@ public class Lua_XS_SceneConfigData : LuaObject {
 		try {
 			self=(RENVEVIK.SceneConfigData)checkSelf(l);
 			checkType(l,2,ref v);
-			self.shadowOffset=(UnityEngine.Vector3)v;
+			self.shadowOffset=v;
 			pushValue(l,true);
 			return 1;
 		} catch(Exception e) {
@@ -624,7 +624,7 @@ public class Lua_XS_SceneConfigData : LuaObject {
 		try {
 			self=(RENVEVIK.SceneConfigData)checkSelf(l);
 			checkType(l,2,ref v);
-			self.sceneSnowColor=(UnityEngine.Color)v;
+			self.sceneSnowColor=v;
 			pushValue(l,true);
 			return 1;
 		} catch(Exception e) {
@@ -681,7 +681,7 @@ public class Lua_XS_SceneConfigData : LuaObject {
 		try {
 			self=(RENVEVIK.SceneConfigData)checkSelf(l);
 			checkType(l,2,ref v);
-			self.smallMapCutWindowSize=(UnityEngine.Vector2)v;
+			self.smallMapCutWindowSize=v;
 			pushValue(l,true);
 			return 1;
 		} catch(Exception e) {
@@ -695,7 +695,7 @@ public class Lua_XS_SceneConfigData : LuaObject {
 		try {
 			RENVEVIK.SceneConfigData self=(RENVEVIK.SceneConfigData)checkSelf(l);
 			pushValue(l,true);
-			pushValue(l,(object)self.smallMapData_scene);
+			pushValue(l,self.smallMapData_scene);
 			return 2;
 		} catch(Exception e) {
 			return error(l,e);
@@ -723,7 +723,7 @@ public class Lua_XS_SceneConfigData : LuaObject {
 		try {
 			RENVEVIK.SceneConfigData self=(RENVEVIK.SceneConfigData)checkSelf(l);
 			pushValue(l,true);
-			pushValue(l,(object)self.smallMapData_nav);
+			pushValue(l,self.smallMapData_nav);
 			return 2;
 		} catch(Exception e) {
 			return error(l,e);
