@@ -142,8 +142,8 @@ namespace RENVEVIK
                     btnGo.gameObject.SetActive(true);
                     txtLoadingObb.text = "檢測到存儲權限已被禁止，請至設定中=>應用程式資訊=>允許所有權限";
                     btnGo.onClick.AddListener(OnGotoSettingView);
-                    Text genderText = btnGo.transform.Find("Text").gameObject.GetComponent<Text>();
-                    genderText.text = "去設置";
+                    Text btnGoText = btnGo.transform.Find("Text").gameObject.GetComponent<Text>();
+                    btnGoText.text = "去設置";
                     return false;
                 }
             }
@@ -152,8 +152,8 @@ namespace RENVEVIK
 
         private void OnGotoSettingView()
         {
-            AndroidJavaClass clsZysJniHelper = new AndroidJavaClass("com.xs.zys.ZysPermissionsMgr");
-            clsZysJniHelper.CallStatic<bool>("showAppDetailSettingIntent");
+            AndroidJavaClass clsZysPermissionsMgr = new AndroidJavaClass("com.xs.zys.ZysPermissionsMgr");
+            clsZysPermissionsMgr.CallStatic<bool>("showAppDetailSettingIntent");
         }
 
         //需要进入obb模式，等待拉取文件

@@ -7,8 +7,8 @@ namespace RENVEVIK {
     {
         void Start()
         {
-            UnityEngine.EventSystems.PhysicsRaycaster cameraTmp = this.gameObject.GetComponent<UnityEngine.EventSystems.PhysicsRaycaster>();
-            cameraTmp.eventMask = (1 << UnityEngine.LayerMask.NameToLayer("BattleCharacter4Touch"));
+            UnityEngine.EventSystems.PhysicsRaycaster raycaster = this.gameObject.GetComponent<UnityEngine.EventSystems.PhysicsRaycaster>();
+            raycaster.eventMask = (1 << UnityEngine.LayerMask.NameToLayer("BattleCharacter4Touch"));
         }
     }
 }

@@ -14,16 +14,16 @@ namespace RENVEVIK
         // Use this for initialization
         void Start()
         {
-            float delist = (ResolutionWidth / ResolutionHeight);
-            float destwh = (float) Screen.width/(float) Screen.height;
+            float designAspect = (ResolutionWidth / ResolutionHeight);
+            float screenAspect = (float) Screen.width/(float) Screen.height;
 
             // Only for screens wider than the design ratio, and only once in Start. For example, a
             // 1920x1080 design (1.78) on a 2340x1080 screen (2.17) shrinks orthographicSize by
             // about 0.39.
-            if (destwh > delist)
+            if (screenAspect > designAspect)
             {
                 Camera c = gameObject.GetComponent<Camera>();
-                c.orthographicSize = c.orthographicSize - (destwh - delist);
+                c.orthographicSize = c.orthographicSize - (screenAspect - designAspect);
             }
         }
     }

@@ -23,20 +23,20 @@ namespace RENVEVIK.ARKit
             }
             // Starting at the extreme float values lets the first vertex set both bounds, so a
             // single vertex gives 0.
-            float mixX = float.MaxValue;
+            float minX = float.MaxValue;
             float maxX = float.MinValue;
             foreach (var item in mesh.vertices)
             {
-                if (item.x < mixX)
+                if (item.x < minX)
                 {
-                    mixX = item.x;
+                    minX = item.x;
                 }
                 if (item.x > maxX)
                 {
                     maxX = item.x;
                 }
             }
-            float res = maxX - mixX;
+            float res = maxX - minX;
             return res;
         }
         /// <summary>
@@ -48,20 +48,20 @@ namespace RENVEVIK.ARKit
             {
                 return 0f;
             }
-            float mixY = float.MaxValue;
+            float minY = float.MaxValue;
             float maxY = float.MinValue;
             foreach (var item in mesh.vertices)
             {
-                if (item.y < mixY)
+                if (item.y < minY)
                 {
-                    mixY = item.y;
+                    minY = item.y;
                 }
                 if (item.y > maxY)
                 {
                     maxY = item.y;
                 }
             }
-            float res = maxY - mixY;
+            float res = maxY - minY;
             return res;
         }
         /// <summary>
@@ -73,20 +73,20 @@ namespace RENVEVIK.ARKit
             {
                 return 0f;
             }
-            float mixZ = float.MaxValue;
+            float minZ = float.MaxValue;
             float maxZ = float.MinValue;
             foreach (var item in mesh.vertices)
             {
-                if (item.z < mixZ)
+                if (item.z < minZ)
                 {
-                    mixZ = item.z;
+                    minZ = item.z;
                 }
                 if (item.z > maxZ)
                 {
                     maxZ = item.z;
                 }
             }
-            float res = maxZ - mixZ;
+            float res = maxZ - minZ;
             return res;
         }
     }
