@@ -176,33 +176,33 @@ namespace RENVEVIK{
         // calculate closest pos to center just using scroll rect pos
         private float FindClosestPos(float currentPos)
         {
-			// Tracks the closest snap position (distance, closestIdx) and the second closest
-			// (lastClosestPositions at closestPositions away) in one pass.
+			// Tracks the closest snap position (closestPos, closestIdx) and the second closest
+			// (secondClosestPos, secondClosestDistance, secondClosestIdx) in one pass.
 			int closestIdx = 0;
-			int lastClosestIdx = 0;
-			float closestPositions = float.PositiveInfinity;
-            float distance = 0f;
-			float lastClosestPositions = 0f;
-			float closestItemDistance = float.PositiveInfinity;
+			int secondClosestIdx = 0;
+			float secondClosestDistance = float.PositiveInfinity;
+            float closestPos = 0f;
+			float secondClosestPos = 0f;
+			float closestDistance = float.PositiveInfinity;
 
             for (int i = 0; i < _childrenPos.Count; i++)
             {
                 float childrenPos = _childrenPos[i];
 
 				float distanceItem = Mathf.Abs(childrenPos - currentPos);
-				if (distanceItem < closestItemDistance) {
-					if (closestItemDistance < closestPositions) {
-						closestPositions = closestItemDistance;
-						lastClosestIdx = closestIdx;
-						lastClosestPositions = distance;
+				if (distanceItem < closestDistance) {
+					if (closestDistance < secondClosestDistance) {
+						secondClosestDistance = closestDistance;
+						secondClosestIdx = closestIdx;
+						secondClosestPos = closestPos;
 					}
-					closestItemDistance = distanceItem;
-					distance = childrenPos;
+					closestDistance = distanceItem;
+					closestPos = childrenPos;
 					closestIdx = i;
-				} else if (distanceItem < closestPositions) {
-					closestPositions = distanceItem;
-					lastClosestPositions = childrenPos;
-					lastClosestIdx = i;
+				} else if (distanceItem < secondClosestDistance) {
+					secondClosestDistance = distanceItem;
+					secondClosestPos = childrenPos;
+					secondClosestIdx = i;
 				}
             }
 
@@ -210,8 +210,8 @@ namespace RENVEVIK{
 
 			// The second closest is used only after a short drag and when it lies within 641.5 of
 			// the current position. Otherwise the closest wins.
-			if (closestPositions < 641.5 && secFlag) {
-				return lastClosestPositions;
+			if (secondClosestDistance < 641.5 && secFlag) {
+				return secondClosestPos;
 			}
 	
       		// A long drag, or one that found no near second closest, clears the short-drag mode.
@@ -219,7 +219,7 @@ namespace RENVEVIK{
 			startX = endX = 0;
 			
             //return closest
-            return distance;
+            return closestPos;
         }
 
         /// <summary>
