@@ -143,7 +143,7 @@ namespace RENVEVIK
 				
 				// Every corner is needed, because a rotated box's extent in light space can come
 				// from any of the eight.
-				for(BoundCornerPoint j=BoundCornerPoint.BCP_LEFT_BOTTOM_NEAR; (int)j<(int)BoundCornerPoint.BCP_COUNT; j++)
+				for(BoundCornerPoint j=BoundCornerPoint.BCP_LEFT_BOTTOM_NEAR; j<BoundCornerPoint.BCP_COUNT; j++)
 				{
 					// VIEW矩阵后，物体的坐标
 					Vector3 pTransformedPos	=	_matLightViewMatrix * GetBoundCornerPoint(pBounds, j);
