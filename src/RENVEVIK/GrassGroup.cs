@@ -174,9 +174,7 @@ namespace RENVEVIK
                     // Texel (column i, row j) lives at j * 32 + i, the same row-major layout
                     // SetPixels uses.
                     int index = (j * trackTextureSize + i);
-                    Color color = trackColorBuffer[index];
-                    color = new Color(0, 0, 0, 0);
-                    trackColorBuffer[index] = color;
+                    trackColorBuffer[index] = new Color(0, 0, 0, 0);
                 }
             }
             trackTexture.SetPixels(trackColorBuffer);
