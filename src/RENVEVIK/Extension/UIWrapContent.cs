@@ -123,7 +123,7 @@ namespace RENVEVIK.Extension
 			mScrollRect.onValueChanged.AddListener(OnScrollRectMove);
 
 			//item template on index 0
-			mTemplate = (transform.GetChild(0) as RectTransform) ?? null;
+			mTemplate = transform.GetChild(0) as RectTransform;
 			// The template is only cloned, never shown. At least one child must exist.
 			mTemplate.name = @"Template";
 			mTemplate.gameObject.SetActive(false);
