@@ -90,16 +90,16 @@ namespace RENVEVIK.Extension
 					// Example: padding.left 10, width 100, spacing 20, two sections, realIndex 5.
 					// That gives column 2, so 10 + 200 + 50 + 40 = 300. With a 400-wide viewport
 					// the content moves to x = -100.
-					var spacingX = m_Padding.left + (realIndex / m_SectionCount) * mItemSize.x + 0.5f * mItemSize.x +
+					var itemCenterX = m_Padding.left + (realIndex / m_SectionCount) * mItemSize.x + 0.5f * mItemSize.x +
 												 (realIndex / m_SectionCount) * m_Spacing.x;
-					var offsetX = spacingX - 0.5f * mScrollRect.viewport.rect.width;
+					var offsetX = itemCenterX - 0.5f * mScrollRect.viewport.rect.width;
 					mScrollRect.content.localPosition = new Vector3(-offsetX, mScrollRect.content.localPosition.y, 0f);
 				}
 				else
 				{
-					var spacingY = m_Padding.top + (realIndex / m_SectionCount) * mItemSize.y + 0.5f * mItemSize.y +
+					var itemCenterY = m_Padding.top + (realIndex / m_SectionCount) * mItemSize.y + 0.5f * mItemSize.y +
 												 (realIndex / m_SectionCount) * m_Spacing.y;
-					var offsetY = spacingY - 0.5f * mScrollRect.viewport.rect.height;
+					var offsetY = itemCenterY - 0.5f * mScrollRect.viewport.rect.height;
 					// Y is not negated: content moves up (positive y) to bring lower rows into
 					// view.
 					mScrollRect.content.localPosition = new Vector3(mScrollRect.content.localPosition.x, offsetY, 0f);
@@ -336,26 +336,26 @@ namespace RENVEVIK.Extension
 		{
 			// The viewport centre in this rect's coordinates, the point slots are measured
 			// against.
-			Vector3 itemLocalPosition = mScrollRect.viewport.rect.center - mRectTransform.anchoredPosition;
+			Vector3 viewportCenter = mScrollRect.viewport.rect.center - mRectTransform.anchoredPosition;
 
 			if (m_Direction == Direction.Horizontal)
 			{
 				// Half the span covered by the whole pool. Example: 5 columns of step 120 gives
 				// 300.
-				float halfItemWidth = (mItemSize.x + m_Spacing.x) * Mathf.CeilToInt(1f * mItemList.Count / m_SectionCount) * 0.5f;
+				float halfSpanWidth = (mItemSize.x + m_Spacing.x) * Mathf.CeilToInt(1f * mItemList.Count / m_SectionCount) * 0.5f;
 
-				float length = halfItemWidth * 2;
+				float length = halfSpanWidth * 2;
 
 				for (int i = 0, imax = mItemList.Count; i < imax; i++)
 				{
 					var item = mItemList[i];
 
-					var scrollPositionX = ((item.localPosition.x) - itemLocalPosition.x);
+					var scrollPositionX = ((item.localPosition.x) - viewportCenter.x);
 
 					// A slot more than half the span behind the centre jumps full spans ahead until
 					// it is within half a span. With the example above, a slot 320 left of centre
 					// moves 600 right.
-					while (scrollPositionX < -halfItemWidth)
+					while (scrollPositionX < -halfSpanWidth)
 					{
 						Vector3 itemLocalPos = item.localPosition;
 						itemLocalPos.x += length;
@@ -381,7 +381,7 @@ namespace RENVEVIK.Extension
 						}
 						else break;
 					}
-					while (scrollPositionX > halfItemWidth)
+					while (scrollPositionX > halfSpanWidth)
 					{
 						Vector3 itemLocalPos = item.localPosition;
 						itemLocalPos.x -= length;
@@ -407,16 +407,16 @@ namespace RENVEVIK.Extension
 			}
 			else
 			{
-				float halfItemHeight = (mItemSize.y + m_Spacing.y) * Mathf.CeilToInt(1f * mItemList.Count / m_SectionCount) * 0.5f;
-				float length = halfItemHeight * 2;
+				float halfSpanHeight = (mItemSize.y + m_Spacing.y) * Mathf.CeilToInt(1f * mItemList.Count / m_SectionCount) * 0.5f;
+				float length = halfSpanHeight * 2;
 
 				for (int i = 0, imax = mItemList.Count; i < imax; i++)
 				{
 					var item = mItemList[i];
 
-					var scrollPositionY = ((item.localPosition.y) - itemLocalPosition.y);
+					var scrollPositionY = ((item.localPosition.y) - viewportCenter.y);
 
-					while (scrollPositionY < -halfItemHeight)
+					while (scrollPositionY < -halfSpanHeight)
 					{
 						Vector3 itemLocalPos = item.localPosition;
 						itemLocalPos.y += length;
@@ -439,7 +439,7 @@ namespace RENVEVIK.Extension
 						}
 						else break;
 					}
-					while (scrollPositionY > halfItemHeight)
+					while (scrollPositionY > halfSpanHeight)
 					{
 						Vector3 itemLocalPos = item.localPosition;
 						itemLocalPos.y -= length;
