@@ -185,7 +185,7 @@ namespace RENVEVIK.WeatherSystem
         {
             float fRainIntensity = gameObject.GetComponent<RainController>().GetRainIntensity();
 
-            return Mathf.FloorToInt((float)MAX_NEW_SPLASH_PER_FRAME * m_fSplashDensity * Mathf.Pow(fRainIntensity, 2.0f));
+            return Mathf.FloorToInt(MAX_NEW_SPLASH_PER_FRAME * m_fSplashDensity * Mathf.Pow(fRainIntensity, 2.0f));
         }
 
         private void GenerateSplashes()
