@@ -76,12 +76,12 @@ namespace RENVEVIK.Extension
 
 		/// <summary>
 		/// When the last tween ends, switches the target off if it ended the way
-		/// disableWhenFinished names: 1 at 'to', -1 at 'from'.
+		/// disableWhenFinished names: forward at 'to', reverse at 'from'.
 		/// </summary>
 		void OnFinished(UITweener tween)
 		{
 			tween.onFinished -= OnFinished;
-			if (--mActive == 0 && (int)disableWhenFinished == (tween.tweenFactor >= 1f ? 1 : -1))
+			if (--mActive == 0 && disableWhenFinished == (tween.tweenFactor >= 1f ? DisableCondition.DisableAfterForward : DisableCondition.DisableAfterReverse))
 			{
 				mTarget.SetActive(false);
 			}
