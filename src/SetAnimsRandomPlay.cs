@@ -45,7 +45,7 @@ public class SetAnimsRandomPlay : MonoBehaviour {
 		Animation[] allAnimation = this.gameObject.GetComponentsInChildren<Animation>();
 		foreach (var anim in allAnimation) {
 			Data data = new Data ();
-			data.animation = anim as Animation;
+			data.animation = anim;
 			animations.Add (data);
 		}
 
