@@ -63,9 +63,7 @@ namespace Slate
 
             LuaFunction luaFunction = (LuaFunction)method;
             // The raw Lua result is passed through unchanged and may be null.
-            object ret = luaFunction.call(enable);
-
-            return ret;
+            return luaFunction.call(enable);
         }
 
         public static GameObject GetCloneLocalPlayerObject()
@@ -136,10 +134,8 @@ namespace Slate
             if (ret == null)
                 return LocalPlayerVocation.Vocation1;
 
-            string tmp = ret.ToString();
-
             int vocation = 0;
-            if (int.TryParse(tmp, out vocation))
+            if (int.TryParse(ret.ToString(), out vocation))
                 return (LocalPlayerVocation)vocation;
 
             return LocalPlayerVocation.Vocation1;
@@ -177,9 +173,7 @@ namespace Slate
                 return null;
 
             LuaFunction luaFunction = (LuaFunction)method;
-            GameObject gameObj = (GameObject)luaFunction.call();
-
-            return gameObj;
+            return (GameObject)luaFunction.call();
         }
 
         public static string FormatToGameText(string rawText)

@@ -26,7 +26,7 @@ namespace Slate
 
         public static GameObject Create() {
             var holder = new GameObject("Cutscene Starter");
-            var comp = holder.AddComponent<PlayCutsceneOnStart>();
+            holder.AddComponent<PlayCutsceneOnStart>();
             return holder;
         }
     }

@@ -23,7 +23,7 @@ namespace Slate
         /// </summary>
         public static GameObject Create() {
             var holder = new GameObject("Cutscene Tool");
-            var comp = holder.AddComponent<PlayCutsceneTool>();
+            holder.AddComponent<PlayCutsceneTool>();
             return holder;
         }
     }
