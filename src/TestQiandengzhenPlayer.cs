@@ -102,25 +102,25 @@ public class TestQiandengzhenPlayer : MonoBehaviour
     void LateUpdate()
     {
         // All three fields are overwritten below. The camera's rotation is never touched.
-        Vector3 camPosition1 =new Vector3();
+        Vector3 camPosition =new Vector3();
         // x is clamped to [leftBoundary, rightBoundary]. For example, with bounds -5 and 8, a
         // player at x 10 gives camera x 8. A positive roleOffsetZ puts the camera at lower z than
         // the player.
         if(transform.position.x<config.leftBoundary)
         {
-            camPosition1.x=config.leftBoundary;
+            camPosition.x=config.leftBoundary;
         }
         else if(transform.position.x>config.rightBoundary)
         {
-            camPosition1.x=config.rightBoundary;
+            camPosition.x=config.rightBoundary;
         }
         else
         {
-            camPosition1.x=transform.position.x;
+            camPosition.x=transform.position.x;
         }
-        camPosition1.y=transform.position.y+config.roleOffsetY;
-        camPosition1.z=transform.position.z-config.roleOffsetZ;
-        mainCamera.transform.position=camPosition1;
+        camPosition.y=transform.position.y+config.roleOffsetY;
+        camPosition.z=transform.position.z-config.roleOffsetZ;
+        mainCamera.transform.position=camPosition;
     }
     void onClickHandler(PointerEventData data)
     {
