@@ -16,7 +16,7 @@ public class TestCoverManager
     private static List<CoverVo> _coverList = new List<CoverVo>();
     private static List<CoverVo> _recoverlist = new List<CoverVo>();
     private static MaterialPropertyBlock _prop = new MaterialPropertyBlock();
-    private static int COLOR_ID = Shader.PropertyToID("_CoverAlpha");
+    private static int COVER_ALPHA_ID = Shader.PropertyToID("_CoverAlpha");
 
 
     #region check cover
@@ -131,7 +131,7 @@ public class TestCoverManager
             }
             ren.GetPropertyBlock(_prop);
             vo.lastAlpha -= 0.05f;
-            _prop.SetFloat(COLOR_ID, vo.lastAlpha);
+            _prop.SetFloat(COVER_ALPHA_ID, vo.lastAlpha);
             ren.SetPropertyBlock(_prop);
         }
 
@@ -150,7 +150,7 @@ public class TestCoverManager
             }
             ren.GetPropertyBlock(_prop);
             vo.lastAlpha += 0.05f;
-            _prop.SetFloat(COLOR_ID, vo.lastAlpha);
+            _prop.SetFloat(COVER_ALPHA_ID, vo.lastAlpha);
             ren.SetPropertyBlock(_prop);
         }
 
